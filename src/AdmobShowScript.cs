@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class AdmobShowScript : MonoBehaviour {
+
+	void Start () {
+	}
+
+}
