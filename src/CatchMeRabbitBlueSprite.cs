@@ -96,4 +96,8 @@ public class CatchMeRabbitBlueSprite : MonoBehaviour {
 		}
 	}
 
+	// The water MexicanShootScript fires (a Rigidbody) reaches the rabbit as a collision.
+	void OnCollisionEnter (Collision collision) {
+		isSplashed = true;
+	}
 }

@@ -108,8 +108,8 @@ public class Rabbit1SpriteManager : MonoBehaviour {
 						// a separate object and stays after the rabbit is destroyed.
 						GameObject splash = Instantiate(rabbitParticle, transform.position, Quaternion.identity) as GameObject;
 
-						// The tag picks which spawner is told to respawn. A tag other than these
-						// three triggers no respawn.
+						// The tag picks which spawner is told to respawn: rabbit1, rabbit4 and rabbit5
+						// on the right, rabbit2, rabbit3 and rabbit6 (Rabbit2SpriteManager) on the left.
 						if (gameObject.tag == "rabbit1")
 						{
 							RightRabbitSpawnerScript.spawnRabbit = true;
@@ -123,6 +123,21 @@ public class Rabbit1SpriteManager : MonoBehaviour {
 						if (gameObject.tag == "rabbit5")
 						{
 							RightRabbitSpawner2.spawnRabbit = true;
+						}
+						
+						if (gameObject.tag == "rabbit2")
+						{
+							LeftRabbitSpawnerScript.spawnRabbit = true;
+						}
+						
+						if (gameObject.tag == "rabbit3")
+						{
+							LeftRabbitSpawner1.spawnRabbit = true;
+						}
+						
+						if (gameObject.tag == "rabbit6")
+						{
+							LeftRabbitSpawner2.spawnRabbit = true;
 						}
 						
 						//points
@@ -643,4 +658,9 @@ public class Rabbit1SpriteManager : MonoBehaviour {
 			}
 		}
 	 }
+
+	// The water MexicanShootScript fires (a Rigidbody) reaches the rabbit as a collision.
+	void OnCollisionEnter (Collision collision) {
+		isSplashed = true;
+	}
 }
