@@ -5,7 +5,7 @@ using UnityEngine;
 /// 2 = 4-6, 3 = 7-10), egg colour and character; each set flag plays its clip once through this
 /// object's AudioSource and is cleared.
 /// </summary>
-public class GameMusicManager : MonoBehaviour {
+public class GameMusicManager : SoundRequestPlayer {
 
 	public static bool playLevel1BlackAlsarex, playLevel1BlackTalrelor, playLevel1BlackValtevik, playLevel1BlackLanrorio, playLevel1BlackFenvotra;
 	public static bool playLevel1YellowAlsarex, playLevel1YellowTalrelor, playLevel1YellowValtevik, playLevel1YellowLanrorio, playLevel1YellowFenvotra;
@@ -97,13 +97,5 @@ public class GameMusicManager : MonoBehaviour {
 		Play (ref playLevel3GreenValtevik, level3GreenValtevikClip);
 		Play (ref playLevel3GreenLanrorio, level3GreenLanrorioClip);
 		Play (ref playLevel3GreenFenvotra, level3GreenFenvotraClip);
-	}
-
-	// Plays the clip once if its flag is set, then clears the flag.
-	void Play (ref bool flag, AudioClip clip) {
-		if (flag) {
-			GetComponent<AudioSource> ().PlayOneShot (clip);
-			flag = false;
-		}
 	}
 }

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Request-flag player, as WackSoundManager: each set flag plays its level's "hee hee" clip once
 /// through this object's AudioSource and is cleared.
 /// </summary>
-public class MaximoInGameMusicManager : MonoBehaviour {
+public class MaximoInGameMusicManager : SoundRequestPlayer {
 
 	public static bool playLevel1TurtleHeeHee, playLevel2TurtleHeeHee, playLevel3TurtleHeeHee, playLevel4TurtleHeeHee, playLevel5TurtleHeeHee,
 					   playLevel6TurtleHeeHee, playLevel7TurtleHeeHee, playLevel8TurtleHeeHee, playLevel9TurtleHeeHee, playLevel10TurtleHeeHee;
@@ -23,13 +23,5 @@ public class MaximoInGameMusicManager : MonoBehaviour {
 		Play (ref playLevel8TurtleHeeHee, level8TurtleHeeHeeClip);
 		Play (ref playLevel9TurtleHeeHee, level9TurtleHeeHeeClip);
 		Play (ref playLevel10TurtleHeeHee, level10TurtleHeeHeeClip);
-	}
-
-	// Plays the clip once if its flag is set, then clears the flag.
-	void Play (ref bool flag, AudioClip clip) {
-		if (flag) {
-			GetComponent<AudioSource> ().PlayOneShot (clip);
-			flag = false;
-		}
 	}
 }

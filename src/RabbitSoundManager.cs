@@ -5,7 +5,7 @@ using UnityEngine;
 /// L = level), raised by BoundScript, plays its clip once through this object's AudioSource and is
 /// cleared.
 /// </summary>
-public class RabbitSoundManager : MonoBehaviour {
+public class RabbitSoundManager : SoundRequestPlayer {
 
 	public static bool missedMeR1L1, missedMeR1L2, missedMeR1L3, missedMeR1L4, missedMeR1L5,
 					   missedMeR1L6, missedMeR1L7, missedMeR1L8, missedMeR1L9, missedMeR1L10;
@@ -38,13 +38,5 @@ public class RabbitSoundManager : MonoBehaviour {
 		Play (ref missedMeR2L8, missedMeR2L8Clip);
 		Play (ref missedMeR2L9, missedMeR2L9Clip);
 		Play (ref missedMeR2L10, missedMeR2L10Clip);
-	}
-
-	// Plays the clip once if its flag is set, then clears the flag.
-	void Play (ref bool flag, AudioClip clip) {
-		if (flag) {
-			GetComponent<AudioSource> ().PlayOneShot (clip);
-			flag = false;
-		}
 	}
 }
