@@ -26,7 +26,7 @@ namespace UnityEngine
 		public static bool Button(Rect position, Texture image) => Button(position, image, GUIStyle.none);
 		public static bool Button(Rect position, string text, GUIStyle style) => Button(position, (Texture)null, style);
 		public static bool Button(Rect position, Texture image, GUIStyle style) =>
-			Input.mouseDown && Record(position, image).Contains(new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y));
+			Record(position, image).Contains(new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y)) && Input.mouseDown;
 	}
 
 	public class GUIStyle
