@@ -335,7 +335,7 @@ public class MexicanLevelScript : MonoBehaviour {
 				// and Screen.width/5 + 1.5w, each plus a small pixel nudge. With a 1280 px screen
 				// and 200 px tiles, the unlocked tiles fall at 171, 386 and 601. All operands are
 				// ints, so every division truncates.
-				GUI.DrawTexture (new Rect (Screen.width/5 - (level1Background.width/2) + 35, Screen.height/5 - 90, level1Background.width, level1Background.height), level1Background);
+				GUI.DrawTexture (new Rect (Screen.width/5 - (level1Background.width/2) + 15, Screen.height/5 - 90, level1Background.width, level1Background.height), level1Background);
 			} 
 			
 			if (!level2Active) 
@@ -395,9 +395,8 @@ public class MexicanLevelScript : MonoBehaviour {
 			// the locks.
 			if (level1Active) 
 			{
-				// The locked and unlocked tile for the same level do not have to share a
-				// rectangle. Each block computes its own x, so changing one position does not move
-				// the other.
+				// The locked and unlocked tile for the same level share one rectangle. Each
+				// block computes its own x, so changing one position means changing the other.
 				if (GUI.Button (new Rect (Screen.width/5 - (level1Background.width/2) + 15, Screen.height/5 - 90, level1Background.width, level1Background.height), level1Background, "")) 
 				{
 					MexicanShootScript.level = 1;
