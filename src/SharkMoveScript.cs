@@ -97,7 +97,7 @@ public class SharkMoveScript : MonoBehaviour {
 		}
 
 		// Counts ticks since spawn: a wave at 50, a splash and wave removal at 180, and
-		// self-destruction at 200 on level 1 only.
+		// self-destruction at 200.
 		destroyTimer++;
 
 		// The depth flags are set by the spawner right after Instantiate, well before tick 50.
@@ -118,7 +118,7 @@ public class SharkMoveScript : MonoBehaviour {
 			Destroy (waveObject);
 		}
 
-		if (LevelSelector.level == 1 && destroyTimer == 200 && !isSplashed) {
+		if (destroyTimer == 200 && !isSplashed) {
 			destroyTimer = 0;
 			Destroy (this.gameObject);
 		}
