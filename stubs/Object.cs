@@ -69,7 +69,7 @@ namespace UnityEngine
 			{
 				foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (f.IsNotSerialized || !(f.IsPublic || f.IsDefined(typeof(SerializeField)))) continue;
+					if (f.IsDefined(typeof(NonSerializedAttribute)) || !(f.IsPublic || f.IsDefined(typeof(SerializeField)))) continue;
 					object value = f.GetValue(from);
 					if (value is Object o && map.TryGetValue(o, out var mapped)) value = mapped;
 					else if (value is Array a && typeof(Object).IsAssignableFrom(a.GetType().GetElementType()))
