@@ -23,7 +23,6 @@ namespace UnityEngine
 
 		public static void DrawTexture(Rect position, Texture image) => Record(position, image);
 
-		public static bool Button(Rect position, Texture image) => Button(position, image, GUIStyle.none);
 		public static bool Button(Rect position, string text, GUIStyle style) => Button(position, (Texture)null, style);
 		public static bool Button(Rect position, Texture image, GUIStyle style) =>
 			Record(position, image).Contains(new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y)) && Input.mouseDown;

@@ -39,25 +39,18 @@ namespace UnityEngine
 
 	public class ControllerColliderHit { }
 
-	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
+	public enum ForceMode { Force, VelocityChange }
 
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity;
 		public bool useGravity = true;
-		public float mass = 1f;
 
 		public void AddForce(Vector3 force) => AddForce(force, ForceMode.Force);
 		public void AddForce(Vector3 force, ForceMode mode)
 		{
-			float dt = Time.fixedDeltaTime;
-			velocity += mode switch
-			{
-				ForceMode.Force => force * (dt / mass),
-				ForceMode.Acceleration => force * dt,
-				ForceMode.Impulse => force / mass,
-				_ => force,
-			};
+			// A unit mass: a force adds force * step, a velocity change adds itself.
+			velocity += mode == ForceMode.Force ? force * Time.fixedDeltaTime : force;
 		}
 	}
 
@@ -166,7 +159,6 @@ namespace UnityEngine
 			return new Collision { collider = other, contacts = new[] { new ContactPoint { point = (min + max) / 2, normal = Normal(self, other) } } };
 		}
 
-		public static bool Raycast(Ray ray, out RaycastHit hit) => Raycast(ray, out hit, Mathf.Infinity);
 		public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance)
 		{
 			hit = default;

@@ -58,6 +58,5 @@ namespace UnityEngine
 		public void Translate(Vector3 translation) => position += rotation * translation;
 
 		public void LookAt(Vector3 worldPosition) => rotation = Quaternion.LookRotation(worldPosition - position);
-		public void LookAt(Transform target) => LookAt(target.position);
 	}
 }
