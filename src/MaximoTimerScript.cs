@@ -32,11 +32,7 @@ public class MaximoTimerScript : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if (!isPaused && !levelUp && !levelFailed) {
-			secondsLeft -= Time.deltaTime;
-			if (secondsLeft <= 0) {
-				secondsLeft = 0;
-				levelFailed = true;
-			}
+			TimerScript.CountDown (ref secondsLeft, ref levelFailed);
 		}
 	}
 }

@@ -31,11 +31,17 @@ public class TimerScript : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if (!levelUp && !levelFailed) {
-			secondsLeft -= Time.deltaTime;
-			if (secondsLeft <= 0) {
-				secondsLeft = 0;
-				levelFailed = true;
-			}
+			CountDown (ref secondsLeft, ref levelFailed);
+		}
+	}
+
+	// Counts the seconds down with game time; at 0 they stay at 0 and the level fails. The rabbit
+	// clock counts with it too.
+	public static void CountDown (ref float secondsLeft, ref bool levelFailed) {
+		secondsLeft -= Time.deltaTime;
+		if (secondsLeft <= 0) {
+			secondsLeft = 0;
+			levelFailed = true;
 		}
 	}
 }
