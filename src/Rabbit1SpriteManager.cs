@@ -146,14 +146,15 @@ public class Rabbit1SpriteManager : MonoBehaviour {
 							MexicanShootScript.points++;
 						}
 						// Levels 6 and 8 give rabbit1 two points, rabbit4 one, and rabbit5 none.
+						// A left-hand rabbit scores as its twin: rabbit2/rabbit1, rabbit3/rabbit4, rabbit6/rabbit5.
 						if (MexicanShootScript.level == 6) //map 6+ rabbit1 = 2 pts
 						{
-							if (gameObject.tag == "rabbit1")
+							if (gameObject.tag == "rabbit1" || gameObject.tag == "rabbit2")
 							{
 								MexicanShootScript.points += 2;
 							}
 							
-							if (gameObject.tag == "rabbit4") //map 6+ rabbit4 = 1 pt
+							if (gameObject.tag == "rabbit4" || gameObject.tag == "rabbit3") //map 6+ rabbit4 = 1 pt
 							{
 								MexicanShootScript.points ++;
 							}
@@ -163,17 +164,17 @@ public class Rabbit1SpriteManager : MonoBehaviour {
 						// Levels 7 and 9 also pay two points for rabbit5.
 						if (MexicanShootScript.level == 7) //map 6+ rabbit1 = 2 pts
 						{
-							if (gameObject.tag == "rabbit1")
+							if (gameObject.tag == "rabbit1" || gameObject.tag == "rabbit2")
 							{
 								MexicanShootScript.points += 2;
 							}
 							
-							if (gameObject.tag == "rabbit4") //map 6+ rabbit4 = 1 pt
+							if (gameObject.tag == "rabbit4" || gameObject.tag == "rabbit3") //map 6+ rabbit4 = 1 pt
 							{
 								MexicanShootScript.points ++;
 							}
 
-							if (gameObject.tag == "rabbit5") //map 6+ rabbit5 = 2 pts
+							if (gameObject.tag == "rabbit5" || gameObject.tag == "rabbit6") //map 6+ rabbit5 = 2 pts
 							{
 								MexicanShootScript.points +=2;
 							}
@@ -182,12 +183,12 @@ public class Rabbit1SpriteManager : MonoBehaviour {
 						
 						if (MexicanShootScript.level == 8) //map 6+ rabbit1 = 2 pts
 						{
-							if (gameObject.tag == "rabbit1")
+							if (gameObject.tag == "rabbit1" || gameObject.tag == "rabbit2")
 							{
 								MexicanShootScript.points += 2;
 							}
 							
-							if (gameObject.tag == "rabbit4") //map 6+ rabbit4 = 1 pt
+							if (gameObject.tag == "rabbit4" || gameObject.tag == "rabbit3") //map 6+ rabbit4 = 1 pt
 							{
 								MexicanShootScript.points ++;
 							}
@@ -198,17 +199,17 @@ public class Rabbit1SpriteManager : MonoBehaviour {
 						// unchanged.
 						if (MexicanShootScript.level == 9) //map 6+ rabbit1 = 2 pts
 						{
-							if (gameObject.tag == "rabbit1")
+							if (gameObject.tag == "rabbit1" || gameObject.tag == "rabbit2")
 							{
 								MexicanShootScript.points += 2;
 							}
 							
-							if (gameObject.tag == "rabbit4") //map 6+ rabbit4 = 1 pt
+							if (gameObject.tag == "rabbit4" || gameObject.tag == "rabbit3") //map 6+ rabbit4 = 1 pt
 							{
 								MexicanShootScript.points ++;
 							}
 							
-							if (gameObject.tag == "rabbit5") //map 6+ rabbit5 = 2 pts
+							if (gameObject.tag == "rabbit5" || gameObject.tag == "rabbit6") //map 6+ rabbit5 = 2 pts
 							{
 								MexicanShootScript.points +=2;
 							}

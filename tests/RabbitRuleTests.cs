@@ -76,6 +76,9 @@ public class RabbitRuleTests
 	[InlineData(6, "rabbit4", 1)]
 	[InlineData(8, "rabbit5", 0)]
 	[InlineData(9, "rabbit5", 2)]
+	[InlineData(7, "rabbit2", 2)]   // a left-hand rabbit scores as its right-hand twin
+	[InlineData(8, "rabbit3", 1)]
+	[InlineData(9, "rabbit6", 2)]
 	[InlineData(10, "rabbit1", 0)]
 	public void HitScoresByLevelAndTag(int level, string tag, int points)
 	{
