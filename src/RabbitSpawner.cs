@@ -7,13 +7,15 @@ using UnityEngine;
 public class RabbitSpawner : MonoBehaviour {
 
 	public GameObject rabbit;
+	private GameObject lastRabbit;
 
 	/// <summary>
-	/// If asked, puts a new rabbit at this spawner's place and clears the request.
+	/// If asked, puts a new rabbit at this spawner's place and clears the request. At level 10 the
+	/// catch-me rabbits go by themselves, so the next one also comes once the last one is gone.
 	/// </summary>
 	protected void Spawn (ref bool spawnRabbit) {
-		if (spawnRabbit) {
-			Instantiate (rabbit, transform.position, transform.rotation);
+		if (spawnRabbit || (MexicanShootScript.level == 10 && !lastRabbit)) {
+			lastRabbit = Instantiate (rabbit, transform.position, transform.rotation);
 			spawnRabbit = false;
 		}
 	}

@@ -160,6 +160,26 @@ public class RabbitRuleTests
 		}
 	}
 
+	[Fact]
+	public void AtLevel10ASpawnerPutsOutItsNextRabbitOnceItsLastIsGoneAfter1_6sOrAHit()
+	{
+		RabbitScene.Fresh(10);
+		RabbitScene.Shooter(new Vector3(0, -3), new Vector3(0, -3));
+		var spawner = Make.Object("Spawner", "Untagged", new Vector3(2, 1)).AddComponent<LeftRabbitSpawnerScript>();
+		spawner.rabbit = Host.Prefab(RabbitScene.CatchMe(true, Vector3.zero).gameObject);
+		Host.Step();
+		var first = Host.Objects.Single(o => o.name == "CatchMe(Clone)");
+		Host.Step(81);
+		Assert.False(first);
+		var second = Host.Objects.Single(o => o.name == "CatchMe(Clone)");
+		RabbitScene.ClickAt(second.transform.position);
+		for (int i = 0; i < 40 && second; i++) Host.Step();
+		Assert.False(second);
+		Assert.Equal(1, MexicanShootScript.points);
+		Host.Step();
+		Assert.Equal(1, RabbitScene.Count("CatchMe(Clone)"));
+	}
+
 	[Theory]
 	[InlineData("rabbit1", 4, "missedMeR1L4")]
 	[InlineData("rabbit2", 10, "missedMeR2L10")]
