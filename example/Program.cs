@@ -1,6 +1,6 @@
 // Does the engine's part so a person can play each screen: builds the scene as the editor would,
 // runs the stand-in's frame loop and reads commands from standard input. Usage:
-//   dotnet run --project example -- eggs|egg-levels|rabbits|rabbit-levels|sharks
+//   dotnet run --project example -- eggs|egg-levels|rabbits|rabbit-levels|catch-me|sharks
 // Commands, one a line: click X Y | touch X Y began|moved|ended | key NAME | step N |
 // call OBJECT METHOD [INT] | look | quit   (screen pixels from the bottom-left of 1280 x 720).
 using System;
@@ -17,7 +17,7 @@ static class Program
 
 	static readonly Dictionary<string, string> screens = new Dictionary<string, string> {
 		{ "eggs", "Level1to3Scene" }, { "egg-levels", "LevelSelectScene" },
-		{ "rabbits", "MaximoLevel1Scene" }, { "rabbit-levels", "MaximoLevelSelectScene" },
+		{ "rabbits", "MaximoLevel1Scene" }, { "rabbit-levels", "MaximoLevelSelectScene" }, { "catch-me", "MaximoLevel10Scene" },
 		{ "sharks", "WackLevelScene" } };
 	static readonly Dictionary<string, string> sceneOfIndex = new Dictionary<string, string>();
 	static HashSet<GameObject> known = new HashSet<GameObject>(ReferenceEqualityComparer.Instance);
@@ -38,6 +38,7 @@ static class Program
 		EggScreens.Register();
 		RabbitScreens.Register();
 		SharkScreens.Register();
+		if (args[0] == "catch-me") MexicanShootScript.level = 10;
 		Host.LoadScene(first);
 		known = new HashSet<GameObject>(Host.Objects, ReferenceEqualityComparer.Instance);
 		Console.WriteLine($"scene {first}: {known.Count} objects");

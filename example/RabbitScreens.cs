@@ -8,7 +8,8 @@ static class RabbitScreens
 	{
 		Program.Scene("MaximoLevelSelectScene", 20, LevelSelect);
 		Program.Scene("MaximoLoadingScene", 21, Loading);
-		for (int i = 1; i <= 10; i++) Program.Scene($"MaximoLevel{i}Scene", 21 + i, Level);
+		for (int i = 1; i <= 9; i++) Program.Scene($"MaximoLevel{i}Scene", 21 + i, Level);
+		Program.Scene("MaximoLevel10Scene", 31, CatchMe);
 	}
 
 	static void LevelSelect()
@@ -31,25 +32,13 @@ static class RabbitScreens
 
 	static void Level()
 	{
-		Program.MainCamera();
-		var water = Program.Obj("Water");
-		Program.Body(water, false);
-		Program.Box(water, 0.3f, 0.3f);
-		Host.Prefab(water);
-		GameObject particle = Host.Prefab(Program.Obj("RabbitParticle"));
+		GameObject particle = Shooter();
 		var wetland = Program.Obj("WetlandSplash");
 		wetland.AddComponent<Renderer>();
 		var wet = wetland.AddComponent<WetlandSplashSpriteManager>();
 		wet.frames = Program.Frames("wetland", 5);
 		wet.frameTime = 0.1f;
 		Host.Prefab(wetland);
-
-		var maximo = Program.Obj("Maximo", 0, -4.2f);
-		var shoot = maximo.AddComponent<MexicanShootScript>();
-		shoot.character = maximo.transform;
-		shoot.water = water.transform;
-		maximo.AddComponent<MaximoWobbleScript>();
-		Program.Obj("SpawnPoint", 0, -3.7f, 0, parent: maximo.transform);
 
 		// Right-hand spawners send rabbits leftward, left-hand ones rightward, one row each.
 		Spawner<RightRabbitSpawnerScript>(8, 3.6f, "Rabbit1", "rabbit1", true);
@@ -61,10 +50,7 @@ static class RabbitScreens
 
 		void Spawner<T>(float x, float y, string name, string tag, bool right) where T : RabbitSpawner
 		{
-			var rabbit = Program.Obj(name, x, y, 0, tag);
-			rabbit.AddComponent<Renderer>();
-			Program.Box(rabbit, 1.2f, 1f);
-			Program.Body(rabbit, false);
+			var rabbit = Rabbit(name, x, y, tag);
 			Rabbit1SpriteManager sprite;
 			if (right)
 			{
@@ -90,9 +76,74 @@ static class RabbitScreens
 			Program.Box(bound, 1f, 8f, 2f, true);
 			bound.AddComponent<BoundScript>();
 		}
+		Program.Sounding<RabbitSoundManager>("RabbitSoundManager");
+		Clock();
+	}
+
+	/// <summary>Level 10: one blue catch-me rabbit (right-hand spawner) and one pink (left-hand) at a time, each gone after 1.6 s.</summary>
+	static void CatchMe()
+	{
+		GameObject particle = Shooter();
+		Spawner<RightRabbitSpawnerScript>(3.5f, 1.5f, "BlueRabbit", "rabbit1", false);
+		Spawner<LeftRabbitSpawnerScript>(-4f, 0f, "PinkRabbit", "rabbit2", true);
+		Clock();
+
+		// A small bob (about half a unit up and down) keeps the rabbits on screen.
+		void Spawner<T>(float x, float y, string name, string tag, bool pink) where T : RabbitSpawner
+		{
+			var rabbit = Rabbit(name, x, y, tag);
+			CatchMeRabbitBlueSprite sprite;
+			if (pink)
+			{
+				rabbit.AddComponent<CatchMeRabbitPinkMovement>().maxUpAndDown = 0.02f;
+				sprite = rabbit.AddComponent<CatchMeRabbitPinkSprite>();
+			}
+			else
+			{
+				rabbit.AddComponent<CatchMeRabbitBlueMovement>().maxUpAndDown = 0.02f;
+				sprite = rabbit.AddComponent<CatchMeRabbitBlueSprite>();
+			}
+			sprite.frames = Program.Frames(name + "Intro", 6);
+			sprite.splashedFrames = Program.Frames(name + "Splashed", 3);
+			sprite.frameTime = 0.1f;
+			sprite.splashFrameTime = 0.1f;
+			sprite.rabbitParticle = particle;
+			Program.Obj(typeof(T).Name, x, y).AddComponent<T>().rabbit = Host.Prefab(rabbit);
+		}
+	}
+
+	/// <summary>A rabbit with its renderer, box and rigidbody, before its scripts.</summary>
+	static GameObject Rabbit(string name, float x, float y, string tag)
+	{
+		var rabbit = Program.Obj(name, x, y, 0, tag);
+		rabbit.AddComponent<Renderer>();
+		Program.Box(rabbit, 1.2f, 1f);
+		Program.Body(rabbit, false);
+		return rabbit;
+	}
+
+	/// <summary>Camera, water and Maximo with the shooter, its "SpawnPoint" and the wobble; returns the particle prefab.</summary>
+	static GameObject Shooter()
+	{
+		Program.MainCamera();
+		var water = Program.Obj("Water");
+		Program.Body(water, false);
+		Program.Box(water, 0.3f, 0.3f);
+		Host.Prefab(water);
+		var maximo = Program.Obj("Maximo", 0, -4.2f);
+		var shoot = maximo.AddComponent<MexicanShootScript>();
+		shoot.character = maximo.transform;
+		shoot.water = water.transform;
+		maximo.AddComponent<MaximoWobbleScript>();
+		Program.Obj("SpawnPoint", 0, -3.7f, 0, parent: maximo.transform);
+		return Host.Prefab(Program.Obj("RabbitParticle"));
+	}
+
+	/// <summary>The level clock, the level cues and the status line.</summary>
+	static void Clock()
+	{
 		Program.Obj("Timer").AddComponent<MaximoTimerScript>();
 		Program.Sounding<MaximoInGameMusicManager>("MaximoInGameMusicManager");
-		Program.Sounding<RabbitSoundManager>("RabbitSoundManager");
 		Program.Status = () => $"points {MexicanShootScript.points} | level {MexicanShootScript.level} | {MaximoTimerScript.secondsLeft:0.0} s left"
 			+ (MaximoWobbleScript.wobbleNow ? " | wobble" : "")
 			+ (MaximoTimerScript.levelUp ? $" | level up, {MaximoTimerScript.numOfStars} stars" : "")
