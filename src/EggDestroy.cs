@@ -22,18 +22,18 @@ public class EggDestroy : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-		if(gameObject.name=="Egg1")
+		if(gameObject.name=="Egg1(Clone)")
 		{
 			isYellow=true;
 		}
 
 
-		if(gameObject.name=="Egg2")
+		if(gameObject.name=="Egg2(Clone)")
 		{
 			isRed=true;
 		}
 
-		if(gameObject.name=="Egg3")
+		if(gameObject.name=="Egg3(Clone)")
 		{
 			isGreen=true;
 		}

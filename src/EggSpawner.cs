@@ -15,9 +15,11 @@ public class EggSpawner : MonoBehaviour {
 	private float nextEggTimeNow;
 	private bool eggspawn = false;
 	/// <summary>
-	/// Setting respawn restarts the timing and spawn rate; it is cleared on the next physics tick.
+	/// Setting respawn restarts the timing and spawn rate of every spawner; it is cleared after the
+	/// physics step in which they take it.
 	/// </summary>
 	public static bool respawn=false;
+	private bool respawned=false;
 	private float timeNow=0f;
 	private int spawnRateChangeTimer=0;
 
@@ -33,14 +35,14 @@ public class EggSpawner : MonoBehaviour {
 		}
 	}
 	void FixedUpdate () {
-		if(respawn){
+		if(respawn && !respawned){
 			if(Time.time>0){
 				nextEggTimeNow = nextEggTime;
 				nextEggTimeNow += Time.time;
 			}
 			spawnRateNow=spawnRate;
 			spawnRateChangeTimer=0;
-			respawn=false;
+			respawned=true;
 		}
 
 		if(nextEggTimeNow <= Time.time) {
@@ -67,6 +69,13 @@ public class EggSpawner : MonoBehaviour {
 		{
 			SpawnEgg();
 			eggspawn=false;
+		}
+	}
+
+	void Update () {
+		if(respawned){
+			respawn=false;
+			respawned=false;
 		}
 	}
 

@@ -125,10 +125,12 @@ public class EggRulesTests
 	{
 		EggKit.Fresh();
 		EggKit.Hen("Egg1", 1f, 0.5f, loopClip: true);
-		var before = EggKit.SpawnTimes("Egg1(Clone)", 400);
+		EggKit.Hen("Egg2", 1f, 0.5f, loopClip: true);
+		var before = EggKit.SpawnTimes("Egg2(Clone)", 400);
 		Assert.InRange(before.Last() - before[^2], 0.93f, 0.97f);
 		EggSpawner.respawn = true;
-		var after = EggKit.SpawnTimes("Egg1(Clone)", 200).Select(t => t + 8f).ToList();
+		// The second hen's spawner takes the flag after the first one has.
+		var after = EggKit.SpawnTimes("Egg2(Clone)", 200).Select(t => t + 8f).ToList();
 		Assert.False(EggSpawner.respawn);
 		Assert.InRange(after[0], 8.49f, 8.53f);
 		Assert.InRange(after[1] - after[0], 0.99f, 1.03f);
