@@ -6,7 +6,7 @@ public class CatchMeRabbitBlueSprite : MonoBehaviour {
 	public Texture2D[] splashedFrames;
 	
 	public float frameTime;
-	public static int currFrame = 0;
+	public int currFrame = 0;
 	public float splashFrameTime;
 	private float lastFrameTime;
 	public static bool startAnimation;
@@ -29,8 +29,8 @@ public class CatchMeRabbitBlueSprite : MonoBehaviour {
 	private void FixedUpdate()
 	{
 		if (!isSplashed) {
-			// currFrame and startAnimation are static. One rabbit reaching frame 5 stops the intro
-			// for every blue rabbit, and each new one restarts it.
+			// startAnimation is static. One rabbit reaching frame 5 stops the intro for every
+			// catch-me rabbit, and each new one restarts it.
 			if (startAnimation == true && Time.time - lastFrameTime >= frameTime) {
 				Debug.Log ("ChangeFrame");
 
@@ -46,7 +46,7 @@ public class CatchMeRabbitBlueSprite : MonoBehaviour {
 			if (Time.time - lastFrameTime >= splashFrameTime) {
 				Debug.Log ("ChangeFrame");
 
-				// The splash continues from the shared index, taken modulo the number of splash
+				// The splash continues from this rabbit's index, taken modulo the number of splash
 				// frames.
 				currFrame = (currFrame + 1) % splashedFrames.Length;
 				GetComponent<Renderer> ().material.mainTexture = splashedFrames [currFrame];

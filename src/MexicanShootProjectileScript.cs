@@ -13,8 +13,8 @@ public class MexicanShootProjectileScript : MonoBehaviour {
 	void Start () {
 	}
 	
-	// FixedUpdate is called once per physics step
-	void FixedUpdate () {
+	// Update is called once per frame, so no click is lost or taken twice
+	void Update () {
 
 		//Calculation for angle of mouse in relation to wizard
 		mousePos = Input.mousePosition;
@@ -32,7 +32,7 @@ public class MexicanShootProjectileScript : MonoBehaviour {
 
 		//Shooting the projectile at the point of the mouse click
 		GameObject spawnPt = GameObject.Find("SpawnPoint");	//Find the spawn point for spawning projectile
-		// The spawn point is looked up by name every physics step. A shot fires only if it exists
+		// The spawn point is looked up by name every frame. A shot fires only if it exists
 		// and the click ray hits some collider.
 		if (Input.GetMouseButtonDown (0) && spawnPt != null) {
 			Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
@@ -43,11 +43,12 @@ public class MexicanShootProjectileScript : MonoBehaviour {
 				// Gravity is off, so the shot keeps the heading given by the force below.
 				shootProjectile.GetComponent<Rigidbody> ().useGravity = false;
 
-				float x = hit.point.x;
-				float y = hit.point.y;
+				// The heading runs from the spawn point to the hit point.
+				float x = hit.point.x - spawnPt.transform.position.x;
+				float y = hit.point.y - spawnPt.transform.position.y;
 				float z = 0;
 
-				shootProjectile.GetComponent<Rigidbody> ().AddForce(shootProjectile.transform.TransformDirection(new Vector3 (x, y, z).normalized)* 2000 * Time.deltaTime);
+				shootProjectile.GetComponent<Rigidbody> ().AddForce(shootProjectile.transform.TransformDirection(new Vector3 (x, y, z).normalized)* 2000 * Time.fixedDeltaTime);
 			}
 		}
 	}

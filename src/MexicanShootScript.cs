@@ -19,8 +19,8 @@ public class MexicanShootScript : MonoBehaviour {
 		points = 0;
 	}
 	
-	// FixedUpdate is called once per physics step
-	void FixedUpdate () {
+	// Update is called once per frame, so no click is lost or taken twice
+	void Update () {
 		//Shooting the projectile at the point of the mouse click
 		if (Input.GetMouseButtonDown (0)) {
 			Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
@@ -44,9 +44,9 @@ public class MexicanShootScript : MonoBehaviour {
 							spawnPt = GameObject.Find("SpawnPoint");	//Find the spawn point for spawning projectile
 						}
 						var instWater = Instantiate (water, spawnPt.transform.position, Quaternion.identity) as Transform;
-						// Direction is measured from this object's position to the rabbit, but the
-						// shot starts at the spawn point. Speed is 20 units per second.
-						instWater.GetComponent<Rigidbody> ().velocity = (hit.transform.gameObject.transform.position - transform.position).normalized * 20;
+						// Direction is measured from the spawn point, where the shot starts, to the
+						// rabbit. Speed is 20 units per second.
+						instWater.GetComponent<Rigidbody> ().velocity = (hit.transform.gameObject.transform.position - spawnPt.transform.position).normalized * 20;
 					}
 					
 					//for level 4
@@ -57,7 +57,7 @@ public class MexicanShootScript : MonoBehaviour {
 							spawnPt = GameObject.Find("SpawnPoint");	//Find the spawn point for spawning projectile
 						}
 						var instWater = Instantiate (water, spawnPt.transform.position, Quaternion.identity) as Transform;
-						instWater.GetComponent<Rigidbody> ().velocity = (hit.transform.gameObject.transform.position - transform.position).normalized * 20;
+						instWater.GetComponent<Rigidbody> ().velocity = (hit.transform.gameObject.transform.position - spawnPt.transform.position).normalized * 20;
 					}
 					
 					
@@ -117,7 +117,7 @@ public class MexicanShootScript : MonoBehaviour {
 							spawnPt = GameObject.Find("SpawnPoint");	//Find the spawn point for spawning projectile
 						}
 						var instWater = Instantiate (water, spawnPt.transform.position, Quaternion.identity) as Transform;
-						instWater.GetComponent<Rigidbody> ().velocity = (hit.transform.gameObject.transform.position - transform.position).normalized * 20;
+						instWater.GetComponent<Rigidbody> ().velocity = (hit.transform.gameObject.transform.position - spawnPt.transform.position).normalized * 20;
 					}
 					
 					if(hit.transform.tag=="rabbit2" && !hit.transform.gameObject.GetComponent<CatchMeRabbitPinkSprite>().isSplashed){
@@ -127,7 +127,7 @@ public class MexicanShootScript : MonoBehaviour {
 							spawnPt = GameObject.Find("SpawnPoint");	//Find the spawn point for spawning projectile
 						}
 						var instWater = Instantiate (water, spawnPt.transform.position, Quaternion.identity) as Transform;
-						instWater.GetComponent<Rigidbody> ().velocity = (hit.transform.gameObject.transform.position - transform.position).normalized * 20;
+						instWater.GetComponent<Rigidbody> ().velocity = (hit.transform.gameObject.transform.position - spawnPt.transform.position).normalized * 20;
 					}
 				}
 			}

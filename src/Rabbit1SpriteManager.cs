@@ -23,10 +23,10 @@ public class Rabbit1SpriteManager : MonoBehaviour {
 	 public bool isSplashed;
 	 private int splashed;
 	/// <summary>
-	/// Static, so all instances step one shared frame index, and a splash sequence continues from
-	/// wherever the normal cycle left it.
+	/// Each rabbit steps its own frame index, and its splash sequence continues from wherever its
+	/// normal cycle left it.
 	/// </summary>
-	public static int currFrame = 0;
+	public int currFrame = 0;
 
 	public GameObject rabbitParticle;
 

@@ -33,6 +33,10 @@ public class WaterGunScript : MonoBehaviour
     /// case.
     /// </summary>
     private bool zeroRotation;
+    /// <summary>
+    /// A click seen in Update, taken by the next physics step; none is kept while time is stopped.
+    /// </summary>
+    private bool clicked;
 
     public static int points;
 
@@ -41,6 +45,14 @@ public class WaterGunScript : MonoBehaviour
         zeroRotation = false;
 		points = 0;
 	}
+
+    void Update ()
+    {
+        if (Input.GetMouseButtonDown(0) && Time.timeScale > 0)
+        {
+            clicked = true;
+        }
+    }
 
     void FixedUpdate () 
 	{
@@ -62,8 +74,9 @@ public class WaterGunScript : MonoBehaviour
             }
         }
 
-        if (Input.GetMouseButtonDown(0))
+        if (clicked)
         {
+            clicked = false;
             Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
             mouse_pos = Input.mousePosition;
             mouse_pos = Camera.main.ScreenToWorldPoint(mouse_pos);

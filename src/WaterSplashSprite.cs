@@ -23,6 +23,7 @@ public class WaterSplashSprite : MonoBehaviour {
     /// Static, so setting it affects every splash in the scene at once, not just one.
     /// </summary>
     public static bool startAnimation = false; // Indicate if the last animation frame was played
+    private bool restarted;             // This splash has taken startAnimation once
     void Start () {
         // Starts the timer at spawn, so the first frame change waits a full frameTime.
         lastFrameTime = Time.time;          // Get the current time
@@ -36,7 +37,7 @@ public class WaterSplashSprite : MonoBehaviour {
 	/// with frameTime 0.05 and a 0.02 fixed step, a change happens on the third step, every 0.06 s.
 	/// </summary>
 	void FixedUpdate () {
-        if(WaterSplashSprite.startAnimation)
+        if(WaterSplashSprite.startAnimation && !restarted)
         {
             if ((Time.time - lastFrameTime) >= frameTime)                       // If enough time has passed between frames....
             {
@@ -44,6 +45,7 @@ public class WaterSplashSprite : MonoBehaviour {
                 GetComponent<Renderer>().material.mainTexture = frames[currFrame];  // Update the texture
                 lastFrameTime = Time.time;                                    // Update the time
                 currFrame = 0;
+                restarted = true;                                             // Restart once, then play on
             }
         }
         // Elapsed time is measured with Time.time. Lowering frameTime below the fixed step does

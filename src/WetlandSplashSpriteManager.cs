@@ -8,19 +8,16 @@ public class WetlandSplashSpriteManager : MonoBehaviour {
     public  Texture2D[] frames;         // Animation frames
     public  float frameTime;             // Amount of time that passes between changing frames
     private float lastFrameTime;        // Time when the last frame change occurred
-    /// <summary>
-    /// Static, so all instances share one counter, and a new splash continues from the value the
-    /// last one left behind.
-    /// </summary>
-    public static int currFrame = 0;               // Current frame being displayed
+    public int currFrame = 0;               // Current frame being displayed
     public static bool startAnimation;  // Indicate if the last frame was accessed
+    private bool restarted;             // This splash has taken startAnimation once
 
     void Start () {
         lastFrameTime = Time.time;          // Get the current time
 	}
 	
 	void FixedUpdate () {
-        if (startAnimation)
+        if (startAnimation && !restarted)
         {
             if ((Time.time - lastFrameTime) >= frameTime)                       // If enough time has passed between frames....
             {
@@ -28,6 +25,7 @@ public class WetlandSplashSpriteManager : MonoBehaviour {
                 GetComponent<Renderer>().material.mainTexture = frames[currFrame];  // Update the texture
                 lastFrameTime = Time.time;                                    // Update the time
                 currFrame = 0;
+                restarted = true;                                             // Restart once, then play on
             }
         }
         // The frame is advanced and applied before the end check, so the texture at index 4 is set

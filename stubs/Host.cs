@@ -40,6 +40,7 @@ namespace UnityEngine
 			pendingScene = null; pendingOperations.Clear();
 			Played.Clear(); ScenesLoaded.Clear(); OpenedUrls.Clear(); Log.Clear(); Drawn.Clear(); QuitRequested = false;
 			Time.Reset();
+			frameTime = 0.02f;
 			Input.Clear();
 			Physics.contacts.Clear();
 			GUI.matrix = Matrix4x4.identity;

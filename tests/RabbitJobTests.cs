@@ -44,11 +44,12 @@ public class RabbitJobTests
 	{
 		RabbitScene.Shooter(new Vector3(0, -4), new Vector3(0, -3));
 		var rabbit = RabbitScene.Rabbit("rabbit1", new Vector3(0, 1), 10f);
+		Host.frameTime = 0.04f;   // two physics steps a frame: still one shot a click
 		Host.Step();
 		RabbitScene.ClickAt(rabbit.transform.position);
 		Host.Step();
 		var water = Host.Objects.Single(o => o.name == "Water(Clone)");
-		Assert.Equal(-2.6f, water.transform.position.y, 2);
+		Assert.Equal(-3f, water.transform.position.y, 2);
 		Host.Step(12);
 		Assert.True(rabbit.GetComponent<Rabbit1SpriteManager>().isSplashed);
 	}
@@ -65,12 +66,13 @@ public class RabbitJobTests
 		shot.AddComponent<Collider>().size = new Vector3(0.2f, 0.2f, 0.2f);
 		gun.waterProjectile = Host.Prefab(shot);
 		Make.Object("Rabbit", "rabbit1", new Vector3(3, 0)).AddComponent<Collider>();
+		Host.frameTime = 0.04f;   // two physics steps a frame: still one shot a click
 		RabbitScene.ClickAt(new Vector3(3, 0));
 		Host.Step();
 		Assert.Equal(315f, gun.transform.eulerAngles.z, 2);   // up axis toward the pointer, 45° right of straight up
 		var body = Host.Objects.Single(o => o.name == "Shot(Clone)").GetComponent<Rigidbody>();
 		Assert.False(body.useGravity);
-		Assert.True((body.velocity - new Vector3(0.8f, 0, 0)).magnitude < 1e-4f);   // 2000 * 0.02 s of force for one step
+		Assert.True((body.velocity - new Vector3(0.8f, 0.8f, 0) / (float)Math.Sqrt(2)).magnitude < 1e-4f);   // 2000 * 0.02 s of force for one step, from the spawn point to the hit
 	}
 
 	[Fact]
@@ -210,6 +212,15 @@ public class RabbitJobTests
 		Assert.Equal("wet3", look.material.mainTexture.name);
 		Host.Step();
 		Assert.False(splash);
+
+		var again = Make.Object("Wetland");
+		again.AddComponent<Renderer>();
+		var t = again.AddComponent<WetlandSplashSpriteManager>();
+		(t.frames, t.frameTime) = (s.frames, s.frameTime);
+		Host.Step(7);
+		WetlandSplashSpriteManager.startAnimation = true;   // it restarts once, then plays on
+		Host.Step(30);
+		Assert.False(again);
 	}
 
 	[Fact]

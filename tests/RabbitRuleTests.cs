@@ -9,11 +9,11 @@ public class RabbitRuleTests
 	public RabbitRuleTests() => RabbitScene.Fresh();
 
 	[Theory]
-	[InlineData(3, "rabbit1", true, true)]     // rabbit1 is fired at even when splashed, aimed from the shooter
+	[InlineData(3, "rabbit1", true, true)]     // rabbit1 is fired at even when splashed
 	[InlineData(3, "rabbit2", true, false)]    // a splashed left-hand rabbit is not
-	[InlineData(3, "rabbit5", false, true)]    // aimed from the spawn point
+	[InlineData(3, "rabbit5", false, true)]    // every shot is aimed from the spawn point
 	[InlineData(10, "rabbit1", true, false)]   // level 10: the blue catch-me rabbit's splash counts
-	[InlineData(10, "rabbit2", false, true)]   // the pink one, aimed from the shooter
+	[InlineData(10, "rabbit2", false, true)]   // the pink one
 	[InlineData(10, "rabbit4", false, false)]  // no rule for other tags at level 10
 	public void ShotFollowsTheTagRulesOfTheLevel(int level, string tag, bool splashed, bool fires)
 	{
@@ -24,14 +24,12 @@ public class RabbitRuleTests
 		Host.Step();
 		if (rabbit.GetComponent<Rabbit1SpriteManager>() is Rabbit1SpriteManager s) s.isSplashed = splashed;
 		else rabbit.GetComponent<CatchMeRabbitBlueSprite>().isSplashed = splashed;
-		Vector3 at = rabbit.transform.position;
-		RabbitScene.ClickAt(at);
+		RabbitScene.ClickAt(rabbit.transform.position);
 		Host.Step();
 		var water = Host.Objects.SingleOrDefault(o => o.name == "Water(Clone)");
 		Assert.Equal(fires, water != null);
 		if (!fires) return;
-		Vector3 from = tag == "rabbit1" || level == 10 ? shooter : spawn;
-		Assert.True(((at - from).normalized * 20 - water.GetComponent<Rigidbody>().velocity).magnitude < 1e-3f);
+		Assert.True(((rabbit.transform.position - spawn).normalized * 20 - water.GetComponent<Rigidbody>().velocity).magnitude < 1e-3f);
 	}
 
 	[Theory]
@@ -117,6 +115,25 @@ public class RabbitRuleTests
 	}
 
 	[Fact]
+	public void RabbitsSplashedTogetherEachPlayTheirOwnSplashAndScore()
+	{
+		var rabbits = new[] { "rabbit1", "rabbit3", "rabbit5" }.Select((t, i) => RabbitScene.Rabbit(t, new Vector3(2 * i, 2))).ToArray();
+		Host.Step();
+		foreach (var r in rabbits) r.GetComponent<Rabbit1SpriteManager>().isSplashed = true;
+		Host.Step(4);   // splash frame 1 comes on steps 1 and 4
+		Assert.All(rabbits, r => Assert.False(r));
+		Assert.Equal(3, MexicanShootScript.points);
+
+		RabbitScene.Fresh(10);
+		var catchMe = new[] { RabbitScene.CatchMe(false, Vector3.zero), RabbitScene.CatchMe(true, new Vector3(3, 0)) };
+		Host.Step(10);
+		foreach (var r in catchMe) r.isSplashed = true;
+		Host.Step(3);
+		Assert.All(catchMe, r => Assert.False(r));
+		Assert.Equal(2, MexicanShootScript.points);
+	}
+
+	[Fact]
 	public void AHitRaisesItsLevelsCueWhichPlaysOnce()
 	{
 		MexicanShootScript.level = 3;
@@ -138,6 +155,7 @@ public class RabbitRuleTests
 		Input.Click(5, 5);   // nothing there
 		Host.Step();
 		Assert.False(MaximoWobbleScript.wobbleNow);
+		Host.Step();
 		Assert.Equal(0f, hut.transform.eulerAngles.z);
 		Assert.Equal(0, RabbitScene.Count("Water(Clone)"));
 	}

@@ -118,14 +118,14 @@ public class SharkJobTests
 		Host.Step();
 		WeaponPopup.ammoNum = 3;
 		SharkKit.ClickAt(shark.transform.position);
-		Host.Step();
+		Host.Step(2);   // the gun's Update takes the click, its next physics step shoots
 		Assert.Equal(335, gun.transform.eulerAngles.z, 2);
 		var splash = SharkKit.Named("SharkSplash3(Clone)").Single();
 		Assert.Same(shark, splash.GetComponent<WaterSplashSprite>().parentObject);
 		Assert.True((bool)SharkKit.Get(shark, "isSplashed"));
 		Assert.Equal(new[] { "milk" }, Host.Played);
 		SharkKit.ClickAt(shark.transform.position);
-		Host.Step();
+		Host.Step(2);
 		Assert.Single(Host.Objects, o => o.name.Contains("Splash"));
 		Assert.Single(Host.Played);
 	}
@@ -147,6 +147,15 @@ public class SharkJobTests
 		Assert.False(splash);
 		Assert.Equal(15, WaterGunScript.points);
 		Assert.Equal(15, SharkKit.Named("Point(Clone)").Single().GetComponent<PointScript>().pointVal);
+
+		WaterSplashSprite.startAnimation = true;   // a splash restarts once, then plays on
+		shark = SharkKit.Creature("Shark");
+		Host.Step();
+		SharkKit.Set(shark, "isSplashed", true);
+		splash = SharkKit.Splash("Splash");
+		splash.parentObject = shark;
+		Host.Step(70);
+		Assert.False(splash);
 	}
 
 	[Fact]

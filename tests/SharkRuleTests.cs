@@ -61,12 +61,25 @@ public class SharkRuleTests
 		var creature = SharkKit.Creature(kind, new Vector3(x, 0, 0));
 		Host.Step();
 		SharkKit.ClickAt(creature.transform.position);
-		Host.Step();
+		Host.Step(2);
 		Assert.Equal(tilt, gun.transform.eulerAngles.z, 2);
 		Host.Step(49);
 		Assert.Equal((tilt, false), ((float)System.Math.Round(gun.transform.eulerAngles.z, 2), GunAnimation.playGunAnim));
 		Host.Step();
 		Assert.Equal((0f, true), (gun.transform.eulerAngles.z, GunAnimation.playGunAnim));
+	}
+
+	[Fact]
+	public void AClickInAFrameWithoutAPhysicsStepShootsAtTheNextStep()
+	{
+		SharkKit.Gun();
+		var shark = SharkKit.Creature("Shark", new Vector3(7, 0, 0), "isNear");
+		Host.frameTime = 0.01f;   // a physics step every other frame
+		Host.Step();
+		SharkKit.ClickAt(shark.transform.position);
+		Host.Step();   // no physics step
+		Host.Step();
+		Assert.Single(SharkKit.Named("SharkSplash0(Clone)"));
 	}
 
 	[Theory]
@@ -86,7 +99,7 @@ public class SharkRuleTests
 		SharkKit.Creature(kind, at, depth);
 		Host.Step();
 		SharkKit.ClickAt(at);
-		Host.Step();
+		Host.Step(2);
 		var splash = SharkKit.Named(kind + "Splash0(Clone)").Single().transform;
 		Vector3 offset = splash.position - at;
 		Assert.Equal((dx, dy, -0.5f), ((float)System.Math.Round(offset.x, 3), (float)System.Math.Round(offset.y, 3), offset.z));
