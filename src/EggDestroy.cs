@@ -88,7 +88,7 @@ public class EggDestroy : MonoBehaviour {
 			// flags above do not.
 			if(superFunParticle != null) {
 				// The offset places the particle slightly right of and above the egg centre.
-				GameObject funParticle = Instantiate(superFunParticle, transform.position + new Vector3(0.05f,0.12f,0), Quaternion.identity) as GameObject;
+				GameObject funParticle = Instantiate(superFunParticle, transform.position + new Vector3(0.05f,0.12f,0), Quaternion.identity);
 
 				if(EggSpawner.level>0 && EggSpawner.level<4){ 
 
@@ -214,7 +214,7 @@ public class EggDestroy : MonoBehaviour {
 				foreach (ContactPoint contact in collision.contacts) {
 					Debug.DrawRay(contact.point, contact.normal, Color.white);
 				}
-				GUITexture newSplat=(GUITexture)Instantiate(splatTexture);
+				GUITexture newSplat=Instantiate(splatTexture);
 				Rect pixelInset=newSplat.pixelInset;
 				// Half the screen is subtracted so the position becomes an offset from screen
 				// centre, then shifted by -10/-20 pixels. On 1280x720 an egg at screen (700,400)
@@ -235,7 +235,7 @@ public class EggDestroy : MonoBehaviour {
 					foreach (ContactPoint contact in collision.contacts) {
 						Debug.DrawRay(contact.point, contact.normal, Color.white);
 					}
-					GUITexture newSplat=(GUITexture)Instantiate(splatTexture);
+					GUITexture newSplat=Instantiate(splatTexture);
 					Rect pixelInset=newSplat.pixelInset;
 					pixelInset.x=camera.WorldToScreenPoint(transform.position).x-Screen.width/2 - 10;
 					pixelInset.y=camera.WorldToScreenPoint (transform.position).y-Screen.height/2 - 20;

@@ -45,7 +45,7 @@ public class MermaidMoveScript : MonoBehaviour
         startFloating = false;
 
         // Entry splash is placed above the spawn point.
-        GameObject S = Instantiate(waterSplat, transform.position + new Vector3(0.5f, 4.5f, -0.002f), transform.rotation) as GameObject;
+        GameObject S = Instantiate(waterSplat, transform.position + new Vector3(0.5f, 4.5f, -0.002f), transform.rotation);
     }
 
     // Update is called once per frame
@@ -99,24 +99,24 @@ public class MermaidMoveScript : MonoBehaviour
         {
             if (isNear)
             {
-                waveObject = Instantiate(waterWave, transform.position + new Vector3(0.5f, -0.9f, -0.002f), transform.rotation) as GameObject as GameObject;
-                (waveObject as GameObject).transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
+                waveObject = Instantiate(waterWave, transform.position + new Vector3(0.5f, -0.9f, -0.002f), transform.rotation);
+                waveObject.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
             }
             if (isMid)
             {
-                waveObject = Instantiate(waterWave, transform.position + new Vector3(0.5f, -0.67f, -0.002f), transform.rotation) as GameObject;
-                (waveObject as GameObject).transform.localScale = new Vector3(0.7f, 0.7f, 0.7f);
+                waveObject = Instantiate(waterWave, transform.position + new Vector3(0.5f, -0.67f, -0.002f), transform.rotation);
+                waveObject.transform.localScale = new Vector3(0.7f, 0.7f, 0.7f);
             }
             if (isFar)
             {
-                waveObject = Instantiate(waterWave, transform.position + new Vector3(0.5f, -0.66f, -0.002f), transform.rotation) as GameObject;
-                (waveObject as GameObject).transform.localScale = new Vector3(0.6f, 0.6f, 0.6f);
+                waveObject = Instantiate(waterWave, transform.position + new Vector3(0.5f, -0.66f, -0.002f), transform.rotation);
+                waveObject.transform.localScale = new Vector3(0.6f, 0.6f, 0.6f);
             }
         }
 
         if (destroyTimer == 300 && !isSplashed)
         {
-            GameObject S = Instantiate(waterSplat, transform.position + new Vector3(0.5f, 0.85f, -0.002f), transform.rotation) as GameObject;
+            GameObject S = Instantiate(waterSplat, transform.position + new Vector3(0.5f, 0.85f, -0.002f), transform.rotation);
 
             Destroy(waveObject);
         }

@@ -39,7 +39,7 @@ public class MexicanShootProjectileScript : MonoBehaviour {
 			RaycastHit hit;
 
 			if (Physics.Raycast (ray, out hit, Mathf.Infinity)) {
-				shootProjectile = Instantiate (waterProjectile, spawnPt.transform.position, Quaternion.identity) as GameObject;
+				shootProjectile = Instantiate (waterProjectile, spawnPt.transform.position, Quaternion.identity);
 				// Gravity is off, so the shot keeps the heading given by the force below.
 				shootProjectile.GetComponent<Rigidbody> ().useGravity = false;
 

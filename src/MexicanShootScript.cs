@@ -43,7 +43,7 @@ public class MexicanShootScript : MonoBehaviour {
 						if(!spawnPt){
 							spawnPt = GameObject.Find("SpawnPoint");	//Find the spawn point for spawning projectile
 						}
-						var instWater = Instantiate (water, spawnPt.transform.position, Quaternion.identity) as Transform;
+						var instWater = Instantiate (water, spawnPt.transform.position, Quaternion.identity);
 						// Direction is measured from the spawn point, where the shot starts, to the
 						// rabbit. Speed is 20 units per second.
 						instWater.GetComponent<Rigidbody> ().velocity = (hit.transform.gameObject.transform.position - spawnPt.transform.position).normalized * 20;
@@ -56,7 +56,7 @@ public class MexicanShootScript : MonoBehaviour {
 						if(!spawnPt){
 							spawnPt = GameObject.Find("SpawnPoint");	//Find the spawn point for spawning projectile
 						}
-						var instWater = Instantiate (water, spawnPt.transform.position, Quaternion.identity) as Transform;
+						var instWater = Instantiate (water, spawnPt.transform.position, Quaternion.identity);
 						instWater.GetComponent<Rigidbody> ().velocity = (hit.transform.gameObject.transform.position - spawnPt.transform.position).normalized * 20;
 					}
 					
@@ -69,7 +69,7 @@ public class MexicanShootScript : MonoBehaviour {
 						if(!spawnPt){
 							spawnPt = GameObject.Find("SpawnPoint");	//Find the spawn point for spawning projectile
 						}
-						var instWater = Instantiate (water, spawnPt.transform.position, Quaternion.identity) as Transform;
+						var instWater = Instantiate (water, spawnPt.transform.position, Quaternion.identity);
 						// These tags aim by turning the shot to face the rabbit from the spawn
 						// point, then using its forward axis at speed 20.
 						instWater.transform.LookAt(hit.transform.gameObject.transform.position);
@@ -82,7 +82,7 @@ public class MexicanShootScript : MonoBehaviour {
 						if(!spawnPt){
 							spawnPt = GameObject.Find("SpawnPoint");	//Find the spawn point for spawning projectile
 						}
-						var instWater = Instantiate (water, spawnPt.transform.position, Quaternion.identity) as Transform;
+						var instWater = Instantiate (water, spawnPt.transform.position, Quaternion.identity);
 						instWater.transform.LookAt(hit.transform.gameObject.transform.position);
 						instWater.GetComponent<Rigidbody> ().velocity = instWater.transform.forward * 20;
 					}
@@ -93,7 +93,7 @@ public class MexicanShootScript : MonoBehaviour {
 						if(!spawnPt){
 							spawnPt = GameObject.Find("SpawnPoint");	//Find the spawn point for spawning projectile
 						}
-						var instWater = Instantiate (water, spawnPt.transform.position, Quaternion.identity) as Transform;
+						var instWater = Instantiate (water, spawnPt.transform.position, Quaternion.identity);
 						instWater.transform.LookAt(hit.transform.gameObject.transform.position);
 						instWater.GetComponent<Rigidbody> ().velocity = instWater.transform.forward * 20;
 					}
@@ -104,7 +104,7 @@ public class MexicanShootScript : MonoBehaviour {
 						if(!spawnPt){
 							spawnPt = GameObject.Find("SpawnPoint");	//Find the spawn point for spawning projectile
 						}
-						var instWater = Instantiate (water, spawnPt.transform.position, Quaternion.identity) as Transform;
+						var instWater = Instantiate (water, spawnPt.transform.position, Quaternion.identity);
 						instWater.transform.LookAt(hit.transform.gameObject.transform.position);
 						instWater.GetComponent<Rigidbody> ().velocity = instWater.transform.forward * 20;
 					}
@@ -116,7 +116,7 @@ public class MexicanShootScript : MonoBehaviour {
 						if(!spawnPt){
 							spawnPt = GameObject.Find("SpawnPoint");	//Find the spawn point for spawning projectile
 						}
-						var instWater = Instantiate (water, spawnPt.transform.position, Quaternion.identity) as Transform;
+						var instWater = Instantiate (water, spawnPt.transform.position, Quaternion.identity);
 						instWater.GetComponent<Rigidbody> ().velocity = (hit.transform.gameObject.transform.position - spawnPt.transform.position).normalized * 20;
 					}
 					
@@ -126,7 +126,7 @@ public class MexicanShootScript : MonoBehaviour {
 						if(!spawnPt){
 							spawnPt = GameObject.Find("SpawnPoint");	//Find the spawn point for spawning projectile
 						}
-						var instWater = Instantiate (water, spawnPt.transform.position, Quaternion.identity) as Transform;
+						var instWater = Instantiate (water, spawnPt.transform.position, Quaternion.identity);
 						instWater.GetComponent<Rigidbody> ().velocity = (hit.transform.gameObject.transform.position - spawnPt.transform.position).normalized * 20;
 					}
 				}

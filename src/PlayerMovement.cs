@@ -322,7 +322,7 @@ public class PlayerMovement : MonoBehaviour {
 				// going below zero.
 				Debug.Log("Player hits bad egg");
 				score--; //minus point and spawn splat texture at bad egg position
-				GUITexture splat = (GUITexture)Instantiate(splatTexture);
+				GUITexture splat = Instantiate(splatTexture);
 				// Rect is a struct, so the inset is copied, edited and written back at the end.
 				// Assigning splat.pixelInset.x directly would not compile.
 				Rect splatPosition = splat.pixelInset;

@@ -106,7 +106,7 @@ public class Rabbit1SpriteManager : MonoBehaviour {
 						splashed = 0;
 						// The particle is placed at the rabbit's position with no rotation. It is
 						// a separate object and stays after the rabbit is destroyed.
-						GameObject splash = Instantiate(rabbitParticle, transform.position, Quaternion.identity) as GameObject;
+						GameObject splash = Instantiate(rabbitParticle, transform.position, Quaternion.identity);
 
 						// The tag picks which spawner is told to respawn: rabbit1, rabbit4 and rabbit5
 						// on the right, rabbit2, rabbit3 and rabbit6 (Rabbit2SpriteManager) on the left.

@@ -57,7 +57,7 @@ public class SharkMoveScript : MonoBehaviour {
 			sharkSpeed = 0.15f;
 		}
 
-		GameObject waterSplatPrefab = (GameObject)Instantiate (waterSplat, transform.position + new Vector3 (-0.5f, 4.5f, -0.002f), transform.rotation);
+		GameObject waterSplatPrefab = Instantiate (waterSplat, transform.position + new Vector3 (-0.5f, 4.5f, -0.002f), transform.rotation);
 		waveObject = null;
 	}
 
@@ -103,18 +103,18 @@ public class SharkMoveScript : MonoBehaviour {
 		// The depth flags are set by the spawner right after Instantiate, well before tick 50.
 		if (destroyTimer == 50 && !isSplashed) {
 			if (isNear) {
-				waveObject = (GameObject)Instantiate (waterWave, transform.position + new Vector3 (0.5f, -0.7f, -0.002f), transform.rotation);
+				waveObject = Instantiate (waterWave, transform.position + new Vector3 (0.5f, -0.7f, -0.002f), transform.rotation);
 			}
 			if (isMid) {
-				waveObject = (GameObject)Instantiate (waterWave, transform.position + new Vector3 (0.5f, -0.55f, -0.002f), transform.rotation);
+				waveObject = Instantiate (waterWave, transform.position + new Vector3 (0.5f, -0.55f, -0.002f), transform.rotation);
 			}
 			if (isFar) {
-				waveObject = (GameObject)Instantiate (waterWave, transform.position + new Vector3 (0.5f, -0.6f, -0.002f), transform.rotation);
+				waveObject = Instantiate (waterWave, transform.position + new Vector3 (0.5f, -0.6f, -0.002f), transform.rotation);
 			}
 		}
 
 		if (destroyTimer == 180 && !isSplashed) {
-			GameObject waterSplatPrefab = (GameObject)Instantiate (waterSplat, transform.position + new Vector3 (-0.5f, 0.85f, -0.002f), transform.rotation);
+			GameObject waterSplatPrefab = Instantiate (waterSplat, transform.position + new Vector3 (-0.5f, 0.85f, -0.002f), transform.rotation);
 			Destroy (waveObject);
 		}
 

@@ -42,7 +42,7 @@ public class WackASharkSpawner : MonoBehaviour {
 					spawnRandomNew = Random.Range (0, newTrgts.Length-1);
 				}
 			}
-			GameObject spawnedObjectNew = (GameObject)Instantiate (newTrgts [spawnRandomNew], spawnTrgtPosition, spawnedObject.transform.rotation);
+			GameObject spawnedObjectNew = Instantiate (newTrgts [spawnRandomNew], spawnTrgtPosition, spawnedObject.transform.rotation);
 			// Contains matching also accepts longer names such as "EnemySpawner30". Far points get
 			// scale 1, mid 1.5 and all others near at 2.
 			if (spawnedObject.transform.name.Contains("EnemySpawner3") || spawnedObject.transform.name.Contains("EnemySpawner7") || spawnedObject.transform.name.Contains("EnemySpawner8")) {

@@ -126,7 +126,7 @@ public class WaterGunScript : MonoBehaviour
 
                     // This offset and the default scale are the near placement. The far and mid
                     // branches below overwrite both.
-                    GameObject waterSplashObject = Instantiate(sharkSplahes[WeaponPopup.ammoNum], new Vector3(hit.transform.gameObject.transform.position.x - 0.95f, hit.transform.gameObject.transform.position.y + 1.95f, hit.transform.gameObject.transform.position.z - 0.5f), Quaternion.Euler(90f, 180f, 0)) as GameObject;
+                    GameObject waterSplashObject = Instantiate(sharkSplahes[WeaponPopup.ammoNum], new Vector3(hit.transform.gameObject.transform.position.x - 0.95f, hit.transform.gameObject.transform.position.y + 1.95f, hit.transform.gameObject.transform.position.z - 0.5f), Quaternion.Euler(90f, 180f, 0));
 
                     // isFar is tested first, so if both flags are set, far wins.
                     if (hit.transform.gameObject.GetComponent<SharkMoveScript>().isFar == true)
@@ -204,7 +204,7 @@ public class WaterGunScript : MonoBehaviour
 
 					// For seals only the scale changes with distance. The spawn position stays the
 					// same.
-					GameObject waterSplashSeal = Instantiate(sealSplashes[WeaponPopup.ammoNum], new Vector3(hit.transform.gameObject.transform.position.x - 0.11f, hit.transform.gameObject.transform.position.y - 0.1f, hit.transform.gameObject.transform.position.z - 0.5f), Quaternion.Euler(90f,180f,0)) as GameObject;
+					GameObject waterSplashSeal = Instantiate(sealSplashes[WeaponPopup.ammoNum], new Vector3(hit.transform.gameObject.transform.position.x - 0.11f, hit.transform.gameObject.transform.position.y - 0.1f, hit.transform.gameObject.transform.position.z - 0.5f), Quaternion.Euler(90f,180f,0));
 
                     if (hit.transform.gameObject.GetComponent<SealMoveScript>().isFar == true)
                     {
@@ -276,7 +276,7 @@ public class WaterGunScript : MonoBehaviour
                     }
 
                     // The mermaid splash is offset toward +x, unlike the shark's -x.
-                    GameObject waterSplashObject = Instantiate(mermaidSplashes[WeaponPopup.ammoNum], new Vector3(hit.transform.gameObject.transform.position.x + 1.15f, hit.transform.gameObject.transform.position.y + 1.9f, hit.transform.gameObject.transform.position.z - 0.5f), Quaternion.Euler(90f, 180f, 0)) as GameObject;
+                    GameObject waterSplashObject = Instantiate(mermaidSplashes[WeaponPopup.ammoNum], new Vector3(hit.transform.gameObject.transform.position.x + 1.15f, hit.transform.gameObject.transform.position.y + 1.9f, hit.transform.gameObject.transform.position.z - 0.5f), Quaternion.Euler(90f, 180f, 0));
 
                     if (hit.transform.gameObject.GetComponent<MermaidMoveScript>().isFar == true)
                     {

@@ -16,8 +16,8 @@ public class WaterSplashSprite : MonoBehaviour {
     /// The count is in physics steps, not seconds.
     /// </summary>
     public int splashStayCount;         // Indicate how long the splash stayed before disappearing
-    public UnityEngine.GameObject parentObject; // Parent of the splash (rabbit that was splashed)
-    public UnityEngine.GameObject pointObject;  // Holds the points value for the splash
+    public GameObject parentObject; // Parent of the splash (rabbit that was splashed)
+    public GameObject pointObject;  // Holds the points value for the splash
     private GameObject pointShow;       // Holds the instantiated pointObject to show after animation
     /// <summary>
     /// Static, so setting it affects every splash in the scene at once, not just one.
@@ -85,7 +85,7 @@ public class WaterSplashSprite : MonoBehaviour {
                             WaterGunScript.points += WackConstants.shark_blue_value;
                             // The popup appears 1.5 units above the splash and 0.5 units lower in
                             // z. Every branch uses this same offset.
-                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity) as GameObject;
+                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity);
                             // The popup is given the same value that was just added, so the shown
                             // number matches the score change.
                             pointShow.GetComponent<PointScript>().pointVal = WackConstants.shark_blue_value;
@@ -93,37 +93,37 @@ public class WaterSplashSprite : MonoBehaviour {
                         else if (parentObject.GetComponent<SharkChangerScript>().sharkNum == 1)// Points to shark\darkPink
                         {
                             WaterGunScript.points += WackConstants.shark_dark_pink_value;
-                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity) as GameObject;
+                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity);
                             pointShow.GetComponent<PointScript>().pointVal = WackConstants.shark_dark_pink_value;
                         }
                         else if (parentObject.GetComponent<SharkChangerScript>().sharkNum == 2)// Points to shark\gray
                         {
                             WaterGunScript.points += WackConstants.shark_gray_value;
-                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity) as GameObject;
+                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity);
                             pointShow.GetComponent<PointScript>().pointVal = WackConstants.shark_gray_value;
                         }
                         else if (parentObject.GetComponent<SharkChangerScript>().sharkNum == 3)// Points to shark\green
                         {
                             WaterGunScript.points += WackConstants.shark_green_value;
-                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity) as GameObject;
+                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity);
                             pointShow.GetComponent<PointScript>().pointVal = WackConstants.shark_green_value;
                         }
                         else if (parentObject.GetComponent<SharkChangerScript>().sharkNum == 4)// Points to shark\orange
                         {
                             WaterGunScript.points += WackConstants.shark_orange_value;
-                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity) as GameObject;
+                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity);
                             pointShow.GetComponent<PointScript>().pointVal = WackConstants.shark_orange_value;
                         }
                         else if (parentObject.GetComponent<SharkChangerScript>().sharkNum == 5)// Points to shark\purple shark
                         {
                             WaterGunScript.points += WackConstants.shark_purple_value;
-                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity) as GameObject;
+                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity);
                             pointShow.GetComponent<PointScript>().pointVal = WackConstants.shark_purple_value;
                         }
                         else if (parentObject.GetComponent<SharkChangerScript>().sharkNum == 6)// Points to shark\yellow
                         {
                             WaterGunScript.points += WackConstants.shark_yellow_value;
-                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity) as GameObject;
+                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity);
                             pointShow.GetComponent<PointScript>().pointVal = WackConstants.shark_yellow_value;
                         }
                     }
@@ -135,50 +135,50 @@ public class WaterSplashSprite : MonoBehaviour {
                         if (parentObject.GetComponent<SealChangerScript>().sealNum == 0)
                         {
                             WaterGunScript.points += WackConstants.seal_1_value;
-                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity) as GameObject;
+                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity);
                             pointShow.GetComponent<PointScript>().pointVal = WackConstants.seal_1_value;
                         }
                         else if (parentObject.GetComponent<SealChangerScript>().sealNum == 1)
                         {
                             WaterGunScript.points += WackConstants.seals_2_value;
-                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity) as GameObject;
+                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity);
                             pointShow.GetComponent<PointScript>().pointVal = WackConstants.seals_2_value;
                         }
                         else if (parentObject.GetComponent<SealChangerScript>().sealNum == 2)
                         {
                             WaterGunScript.points += WackConstants.seals_3_value;
-                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity) as GameObject;
+                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity);
                             pointShow.GetComponent<PointScript>().pointVal = WackConstants.seals_3_value;
 
                         }
                         else if (parentObject.GetComponent<SealChangerScript>().sealNum == 3)
                         {
                             WaterGunScript.points += WackConstants.seals_4_value;
-                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity) as GameObject;
+                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity);
                             pointShow.GetComponent<PointScript>().pointVal = WackConstants.seals_4_value;
                         }
                         else if (parentObject.GetComponent<SealChangerScript>().sealNum == 4)
                         {
                             WaterGunScript.points += WackConstants.seals_5_value;
-                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity) as GameObject;
+                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity);
                             pointShow.GetComponent<PointScript>().pointVal = WackConstants.seals_5_value;
                         }
                         else if (parentObject.GetComponent<SealChangerScript>().sealNum == 5)
                         {
                             WaterGunScript.points += WackConstants.seals_6_value;
-                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity) as GameObject;
+                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity);
                             pointShow.GetComponent<PointScript>().pointVal = WackConstants.seals_6_value;
                         }
                         else if (parentObject.GetComponent<SealChangerScript>().sealNum == 6)
                         {
                             WaterGunScript.points += WackConstants.seals_7_value;
-                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity) as GameObject;
+                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity);
                             pointShow.GetComponent<PointScript>().pointVal = WackConstants.seals_7_value;
                         }
                         else if (parentObject.GetComponent<SealChangerScript>().sealNum == 7)
                         {
                             WaterGunScript.points += WackConstants.seals_8_value;
-                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity) as GameObject;
+                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity);
                             pointShow.GetComponent<PointScript>().pointVal = WackConstants.seals_8_value;
                         }
                     }
@@ -189,61 +189,61 @@ public class WaterSplashSprite : MonoBehaviour {
                         if (parentObject.GetComponent<MerMaidChangerScript>().mermaidNum == 0)
                         {
                             WaterGunScript.points += WackConstants.mermaid_1_value;
-                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity) as GameObject;
+                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity);
                             pointShow.GetComponent<PointScript>().pointVal = WackConstants.mermaid_1_value;
                         }
                         else if (parentObject.GetComponent<MerMaidChangerScript>().mermaidNum == 1)
                         {
                             WaterGunScript.points += WackConstants.mermaid_2_value;
-                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity) as GameObject;
+                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity);
                             pointShow.GetComponent<PointScript>().pointVal = WackConstants.mermaid_2_value;
                         }
                         else if (parentObject.GetComponent<MerMaidChangerScript>().mermaidNum == 2)
                         {
                             WaterGunScript.points += WackConstants.mermaid_3_value;
-                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity) as GameObject;
+                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity);
                             pointShow.GetComponent<PointScript>().pointVal = WackConstants.mermaid_3_value;
                         }
                         else if (parentObject.GetComponent<MerMaidChangerScript>().mermaidNum == 3)
                         {
                             WaterGunScript.points += WackConstants.mermaid_4_value;
-                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity) as GameObject;
+                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity);
                             pointShow.GetComponent<PointScript>().pointVal = WackConstants.mermaid_4_value;
                         }
                         else if (parentObject.GetComponent<MerMaidChangerScript>().mermaidNum == 4)
                         {
                             WaterGunScript.points += WackConstants.mermaid_5_value;
-                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity) as GameObject;
+                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity);
                             pointShow.GetComponent<PointScript>().pointVal = WackConstants.mermaid_5_value;
                         }
                         else if (parentObject.GetComponent<MerMaidChangerScript>().mermaidNum == 5)
                         {
                             WaterGunScript.points += WackConstants.mermaid_6_value;
-                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity) as GameObject;
+                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity);
                             pointShow.GetComponent<PointScript>().pointVal = WackConstants.mermaid_6_value;
                         }
                         else if (parentObject.GetComponent<MerMaidChangerScript>().mermaidNum == 6)
                         {
                             WaterGunScript.points += WackConstants.mermaid_7_value;
-                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity) as GameObject;
+                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity);
                             pointShow.GetComponent<PointScript>().pointVal = WackConstants.mermaid_7_value;
                         }
                         else if (parentObject.GetComponent<MerMaidChangerScript>().mermaidNum == 7)
                         {
                             WaterGunScript.points += WackConstants.mermaid_8_value;
-                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity) as GameObject;
+                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity);
                             pointShow.GetComponent<PointScript>().pointVal = WackConstants.mermaid_8_value;
                         }
                         else if (parentObject.GetComponent<MerMaidChangerScript>().mermaidNum == 8)
                         {
                             WaterGunScript.points += WackConstants.mermaid_9_value;
-                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity) as GameObject;
+                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity);
                             pointShow.GetComponent<PointScript>().pointVal = WackConstants.mermaid_9_value;
                         }
                         else if (parentObject.GetComponent<MerMaidChangerScript>().mermaidNum == 9)
                         {
                             WaterGunScript.points += WackConstants.mermaid_10_value;
-                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity) as GameObject;
+                            pointShow = Instantiate(pointObject, new Vector3(this.transform.position.x, this.transform.position.y + 1.5f, this.transform.position.z - 0.5f), Quaternion.identity);
                             pointShow.GetComponent<PointScript>().pointVal = WackConstants.mermaid_10_value;
                         }
                     }
