@@ -79,8 +79,7 @@ public class CatchMeRabbitBlueSprite : MonoBehaviour {
 							if (MexicanShootScript.points > 0) {
 								// The level's points are added to the stored total rather than
 								// replacing it.
-								int store = MexicanStorage.getScore () + MexicanShootScript.points;
-								MexicanStorage.setScore (store);
+								MexicanStorage.setScore (MexicanStorage.getScore () + MexicanShootScript.points);
 							}
 						}
 					}

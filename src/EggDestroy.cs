@@ -88,7 +88,7 @@ public class EggDestroy : MonoBehaviour {
 			// flags above do not.
 			if(superFunParticle != null) {
 				// The offset places the particle slightly right of and above the egg centre.
-				GameObject funParticle = Instantiate(superFunParticle, transform.position + new Vector3(0.05f,0.12f,0), Quaternion.identity);
+				Instantiate(superFunParticle, transform.position + new Vector3(0.05f,0.12f,0), Quaternion.identity);
 
 				if(EggSpawner.level>0 && EggSpawner.level<4){ 
 

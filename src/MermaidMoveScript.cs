@@ -45,7 +45,7 @@ public class MermaidMoveScript : MonoBehaviour
         startFloating = false;
 
         // Entry splash is placed above the spawn point.
-        GameObject S = Instantiate(waterSplat, transform.position + new Vector3(0.5f, 4.5f, -0.002f), transform.rotation);
+        Instantiate(waterSplat, transform.position + new Vector3(0.5f, 4.5f, -0.002f), transform.rotation);
     }
 
     // Update is called once per frame
@@ -116,7 +116,7 @@ public class MermaidMoveScript : MonoBehaviour
 
         if (destroyTimer == 300 && !isSplashed)
         {
-            GameObject S = Instantiate(waterSplat, transform.position + new Vector3(0.5f, 0.85f, -0.002f), transform.rotation);
+            Instantiate(waterSplat, transform.position + new Vector3(0.5f, 0.85f, -0.002f), transform.rotation);
 
             Destroy(waveObject);
         }

@@ -66,8 +66,7 @@ public class MexicanStorage : MonoBehaviour {
 	}
 	
 	public static int getScore(){
-		int playerScore = PlayerPrefs.GetInt (score);
-		return playerScore;
+		return PlayerPrefs.GetInt (score);
 	}
 	
 	
@@ -79,8 +78,7 @@ public class MexicanStorage : MonoBehaviour {
 	
 	
 	public static int getPlayerNum(){
-		int num = PlayerPrefs.GetInt (playerNum);
-		return num;
+		return PlayerPrefs.GetInt (playerNum);
 	}
 	
 	//name of current game
@@ -90,8 +88,7 @@ public class MexicanStorage : MonoBehaviour {
 	}
 	
 	public static string getGameName(){
-		string nameGame = PlayerPrefs.GetString (gameName);
-		return nameGame;
+		return PlayerPrefs.GetString (gameName);
 	}
 	
 	//character_bought = int for character
@@ -101,8 +98,7 @@ public class MexicanStorage : MonoBehaviour {
 	}
 	
 	public static int getCharBought(){
-		int charBoughtNum = PlayerPrefs.GetInt (charBought);
-		return charBoughtNum;
+		return PlayerPrefs.GetInt (charBought);
 	}
 	
 	//level_completed = int before current level compeleted
@@ -112,8 +108,7 @@ public class MexicanStorage : MonoBehaviour {
 	}
 	
 	public static int getLevelCompleted(){
-		int levelCompleted = PlayerPrefs.GetInt (levelComp);
-		return levelCompleted;
+		return PlayerPrefs.GetInt (levelComp);
 	}
 	
 	public void OnApplicationQuit(){

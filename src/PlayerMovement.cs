@@ -41,8 +41,6 @@ public class PlayerMovement : MonoBehaviour {
 		if(transform.position.z < -43.25 || transform.position.z > -43.24) {
 			transform.position = new Vector3(transform.position.x, transform.position.y, -43.24757f);
 		}
-		
-		CharacterController controller = GetComponent<CharacterController>();
 	}
 
 	void OnControllerColliderHit (ControllerColliderHit hit) 
@@ -98,8 +96,7 @@ public class PlayerMovement : MonoBehaviour {
 					TimerScript.levelUp = true;
 					// A zero or negative level score leaves the stored total unchanged.
 					if(score > 0) {
-					int tempval = PointStorage.getScore() + score; //points earned after collection of level more points left 
-					PointStorage.setScore(tempval);
+					PointStorage.setScore(PointStorage.getScore() + score); //points earned after collection of level more points left
 					}
 				}
 				// Same thresholds and branch order as level 1, using this level's egg target and
@@ -124,8 +121,7 @@ public class PlayerMovement : MonoBehaviour {
 					PointStorage.setLevel2Star(numOfStars);
 					TimerScript.levelUp = true;
 					if(score > 0) {
-						int tempval = PointStorage.getScore() + score;
-						PointStorage.setScore(tempval);
+						PointStorage.setScore(PointStorage.getScore() + score);
 					}
 				}
 				if(score >= ConstatntScript.level3NumEggs && EggSpawner.level == 3) { //sets number of stars earned
@@ -147,8 +143,7 @@ public class PlayerMovement : MonoBehaviour {
 					PointStorage.setLevel3Star(numOfStars);
 					TimerScript.levelUp = true;
 					if(score > 0) {
-					int tempval = PointStorage.getScore() + score;
-					PointStorage.setScore(tempval);
+					PointStorage.setScore(PointStorage.getScore() + score);
 					}
 				}
 				if(score >= ConstatntScript.level4NumEggs && EggSpawner.level == 4) { //sets number of stars earned
@@ -170,8 +165,7 @@ public class PlayerMovement : MonoBehaviour {
 					TimerScript.levelUp = true;
 					PointStorage.setLevel4Star(numOfStars);
 					if(score > 0) {
-					int tempval = PointStorage.getScore() + score;
-					PointStorage.setScore(tempval);
+					PointStorage.setScore(PointStorage.getScore() + score);
 					}
 				}
 				if(score >= ConstatntScript.level5NumEggs && EggSpawner.level == 5) { //sets number of stars earned
@@ -193,8 +187,7 @@ public class PlayerMovement : MonoBehaviour {
 					TimerScript.levelUp = true;
 					PointStorage.setLevel5Star(numOfStars);
 					if(score > 0) {
-					int tempval = PointStorage.getScore() + score;
-					PointStorage.setScore(tempval);
+					PointStorage.setScore(PointStorage.getScore() + score);
 					}
 				}
 				if(score >= ConstatntScript.level6NumEggs && EggSpawner.level == 6) { //sets number of stars earned
@@ -216,8 +209,7 @@ public class PlayerMovement : MonoBehaviour {
 					TimerScript.levelUp = true;
 					PointStorage.setLevel6Star(numOfStars);
 					if(score > 0) {
-					int tempval = PointStorage.getScore() + score;
-					PointStorage.setScore(tempval);
+					PointStorage.setScore(PointStorage.getScore() + score);
 					}
 				}
 				if(score >= ConstatntScript.level7NumEggs && EggSpawner.level == 7) { //sets number of stars earned
@@ -239,8 +231,7 @@ public class PlayerMovement : MonoBehaviour {
 					PointStorage.setLevel7Star(numOfStars);
 					TimerScript.levelUp = true;
 					if(score > 0) {
-					int tempval = PointStorage.getScore() + score;
-					PointStorage.setScore(tempval);
+					PointStorage.setScore(PointStorage.getScore() + score);
 					}
 				}
 				if(score >= ConstatntScript.level8NumEggs && EggSpawner.level == 8) { //sets number of stars earned
@@ -262,8 +253,7 @@ public class PlayerMovement : MonoBehaviour {
 					PointStorage.setLevel8Star(numOfStars);
 					TimerScript.levelUp = true;
 					if(score > 0) {
-					int tempval = PointStorage.getScore() + score;
-					PointStorage.setScore(tempval);
+					PointStorage.setScore(PointStorage.getScore() + score);
 					}
 				}
 				if(score >= ConstatntScript.level9NumEggs && EggSpawner.level == 9) { //sets number of stars earned
@@ -285,8 +275,7 @@ public class PlayerMovement : MonoBehaviour {
 					PointStorage.setLevel9Star(numOfStars);
 					TimerScript.levelUp = true;
 					if(score > 0) {
-					int tempval = PointStorage.getScore() + score;
-					PointStorage.setScore(tempval);
+					PointStorage.setScore(PointStorage.getScore() + score);
 					}
 				}
 				// At level 10, levelUp does not stop the music; MusicManager keeps it playing for
@@ -310,8 +299,7 @@ public class PlayerMovement : MonoBehaviour {
 					PointStorage.setLevel10Star(numOfStars);
 					TimerScript.levelUp = true;
 					if(score > 0) {
-					int tempval = PointStorage.getScore() + score;
-					PointStorage.setScore(tempval);
+					PointStorage.setScore(PointStorage.getScore() + score);
 					}
 				}
 			}			

@@ -64,9 +64,9 @@ public class Rabbit1MovementScript : MonoBehaviour {
 		// The splash is spawned only in level 5, at the colliding object's x and y with z fixed at
 		// -46.
 		if(MexicanShootScript.level == 5){
-			GameObject splash = Instantiate(wetlandSplash, new Vector3(collision.transform.gameObject.transform.position.x, 
-			                                                           collision.transform.gameObject.transform.position.y, -46f), 
-			                                Quaternion.Euler(90,180,0));
+			Instantiate(wetlandSplash, new Vector3(collision.transform.gameObject.transform.position.x, 
+			                                       collision.transform.gameObject.transform.position.y, -46f), 
+			            Quaternion.Euler(90,180,0));
 		}
 	}
 }

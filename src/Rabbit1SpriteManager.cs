@@ -106,7 +106,7 @@ public class Rabbit1SpriteManager : MonoBehaviour {
 						splashed = 0;
 						// The particle is placed at the rabbit's position with no rotation. It is
 						// a separate object and stays after the rabbit is destroyed.
-						GameObject splash = Instantiate(rabbitParticle, transform.position, Quaternion.identity);
+						Instantiate(rabbitParticle, transform.position, Quaternion.identity);
 
 						// The tag picks which spawner is told to respawn: rabbit1, rabbit4 and rabbit5
 						// on the right, rabbit2, rabbit3 and rabbit6 (Rabbit2SpriteManager) on the left.
@@ -257,8 +257,7 @@ public class Rabbit1SpriteManager : MonoBehaviour {
 							// with no points leaves the total untouched.
 							if (MexicanShootScript.points > 0)
 							{
-								int newPoints = ((MexicanStorage.getScore()) + MexicanShootScript.points); //returns new points then adds it here
-								MexicanStorage.setScore (newPoints);
+								MexicanStorage.setScore (MexicanStorage.getScore () + MexicanShootScript.points);
 							}
 						}
 						
@@ -294,8 +293,7 @@ public class Rabbit1SpriteManager : MonoBehaviour {
 							//add new points to regular score
 							if (MexicanShootScript.points > 0)
 							{
-								int newPoints = ((MexicanStorage.getScore()) + MexicanShootScript.points); //returns new points then adds it here
-								MexicanStorage.setScore (newPoints);
+								MexicanStorage.setScore (MexicanStorage.getScore () + MexicanShootScript.points);
 							}
 						}
 
@@ -331,8 +329,7 @@ public class Rabbit1SpriteManager : MonoBehaviour {
 							//add new points to regular score
 							if (MexicanShootScript.points > 0)
 							{
-								int newPoints = ((MexicanStorage.getScore()) + MexicanShootScript.points); //returns new points then adds it here
-								MexicanStorage.setScore (newPoints);
+								MexicanStorage.setScore (MexicanStorage.getScore () + MexicanShootScript.points);
 							}
 						}
 						
@@ -368,8 +365,7 @@ public class Rabbit1SpriteManager : MonoBehaviour {
 							//add new points to regular score
 							if (MexicanShootScript.points > 0)
 							{
-								int newPoints = ((MexicanStorage.getScore()) + MexicanShootScript.points); //returns new points then adds it here
-								MexicanStorage.setScore (newPoints);
+								MexicanStorage.setScore (MexicanStorage.getScore () + MexicanShootScript.points);
 							}
 						}
 						
@@ -405,8 +401,7 @@ public class Rabbit1SpriteManager : MonoBehaviour {
 							//add new points to regular score
 							if (MexicanShootScript.points > 0)
 							{
-								int newPoints = ((MexicanStorage.getScore()) + MexicanShootScript.points); //returns new points then adds it here
-								MexicanStorage.setScore (newPoints);
+								MexicanStorage.setScore (MexicanStorage.getScore () + MexicanShootScript.points);
 							}
 						}
 						
@@ -442,8 +437,7 @@ public class Rabbit1SpriteManager : MonoBehaviour {
 							//add new points to regular score
 							if (MexicanShootScript.points > 0)
 							{
-								int newPoints = ((MexicanStorage.getScore()) + MexicanShootScript.points); //returns new points then adds it here
-								MexicanStorage.setScore (newPoints);
+								MexicanStorage.setScore (MexicanStorage.getScore () + MexicanShootScript.points);
 							}
 						}
 						
@@ -479,8 +473,7 @@ public class Rabbit1SpriteManager : MonoBehaviour {
 							//add new points to regular score
 							if (MexicanShootScript.points > 0)
 							{
-								int newPoints = ((MexicanStorage.getScore()) + MexicanShootScript.points); //returns new points then adds it here
-								MexicanStorage.setScore (newPoints);
+								MexicanStorage.setScore (MexicanStorage.getScore () + MexicanShootScript.points);
 							}
 						}
 						
@@ -516,8 +509,7 @@ public class Rabbit1SpriteManager : MonoBehaviour {
 							//add new points to regular score
 							if (MexicanShootScript.points > 0)
 							{
-								int newPoints = ((MexicanStorage.getScore()) + MexicanShootScript.points); //returns new points then adds it here
-								MexicanStorage.setScore (newPoints);
+								MexicanStorage.setScore (MexicanStorage.getScore () + MexicanShootScript.points);
 							}
 						}
 						
@@ -553,8 +545,7 @@ public class Rabbit1SpriteManager : MonoBehaviour {
 							//add new points to regular score
 							if (MexicanShootScript.points > 0)
 							{
-								int newPoints = ((MexicanStorage.getScore()) + MexicanShootScript.points); //returns new points then adds it here
-								MexicanStorage.setScore (newPoints);
+								MexicanStorage.setScore (MexicanStorage.getScore () + MexicanShootScript.points);
 							}
 						}
 						
@@ -590,8 +581,7 @@ public class Rabbit1SpriteManager : MonoBehaviour {
 							//add new points to regular score
 							if (MexicanShootScript.points > 0)
 							{
-								int newPoints = ((MexicanStorage.getScore()) + MexicanShootScript.points); //returns new points then adds it here
-								MexicanStorage.setScore (newPoints);
+								MexicanStorage.setScore (MexicanStorage.getScore () + MexicanShootScript.points);
 							}
 						}
 

@@ -75,7 +75,7 @@ public class Rabbit2MovementScript : MonoBehaviour {
 	
 		if (MexicanShootScript.level == 5)
 		{
-			GameObject splash = Instantiate(wetlandSplash, new Vector3(collision.transform.gameObject.transform.position.x, collision.transform.gameObject.transform.position.y , -46f), Quaternion.Euler(90, 180, 0));
+			Instantiate(wetlandSplash, new Vector3(collision.transform.gameObject.transform.position.x, collision.transform.gameObject.transform.position.y , -46f), Quaternion.Euler(90, 180, 0));
 		}
 	}
 }

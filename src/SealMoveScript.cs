@@ -30,7 +30,7 @@ public class SealMoveScript : MonoBehaviour
 
         destroyTimer = 0;
 
-        GameObject S = Instantiate(waterSplat, transform.position + new Vector3(-0.5f, 4.25f, -0.002f), transform.rotation);
+        Instantiate(waterSplat, transform.position + new Vector3(-0.5f, 4.25f, -0.002f), transform.rotation);
     }
 
     // Update is called once per frame
@@ -82,15 +82,15 @@ public class SealMoveScript : MonoBehaviour
         // 0.02).
         if (destroyTimer == 22 && !isSplashed)
         {
-            GameObject S = Instantiate(waterSplat, transform.position + new Vector3(0.25f, -0.25f, -0.002f), transform.rotation);
+            Instantiate(waterSplat, transform.position + new Vector3(0.25f, -0.25f, -0.002f), transform.rotation);
         }
         if (destroyTimer == 58 && !isSplashed)
         {
-            GameObject S = Instantiate(waterSplat, transform.position + new Vector3(0.25f, -1.25f, -0.002f), transform.rotation);
+            Instantiate(waterSplat, transform.position + new Vector3(0.25f, -1.25f, -0.002f), transform.rotation);
         }
         if (destroyTimer == 92 && !isSplashed)
         {
-            GameObject S = Instantiate(waterSplat, transform.position + new Vector3(0.25f, -1.75f, -0.002f), transform.rotation);
+            Instantiate(waterSplat, transform.position + new Vector3(0.25f, -1.75f, -0.002f), transform.rotation);
         }
 
         if (destroyTimer == 100 && !isSplashed)

@@ -57,7 +57,7 @@ public class SharkMoveScript : MonoBehaviour {
 			sharkSpeed = 0.15f;
 		}
 
-		GameObject waterSplatPrefab = Instantiate (waterSplat, transform.position + new Vector3 (-0.5f, 4.5f, -0.002f), transform.rotation);
+		Instantiate (waterSplat, transform.position + new Vector3 (-0.5f, 4.5f, -0.002f), transform.rotation);
 		waveObject = null;
 	}
 
@@ -114,7 +114,7 @@ public class SharkMoveScript : MonoBehaviour {
 		}
 
 		if (destroyTimer == 180 && !isSplashed) {
-			GameObject waterSplatPrefab = Instantiate (waterSplat, transform.position + new Vector3 (-0.5f, 0.85f, -0.002f), transform.rotation);
+			Instantiate (waterSplat, transform.position + new Vector3 (-0.5f, 0.85f, -0.002f), transform.rotation);
 			Destroy (waveObject);
 		}
 

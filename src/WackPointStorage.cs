@@ -26,8 +26,7 @@ public class WackPointStorage : MonoBehaviour {
 	}
 
 	public static int getPoints(){
-		int getPoints = PlayerPrefs.GetInt (wackPoints);
-		return getPoints;
+		return PlayerPrefs.GetInt (wackPoints);
 	}
 
 	public static void setLevel(int playerLevel){
@@ -35,8 +34,7 @@ public class WackPointStorage : MonoBehaviour {
 	}
 
 	public static int getLevel(){
-		int getLevel = PlayerPrefs.GetInt (wackLevel);
-		return getLevel;
+		return PlayerPrefs.GetInt (wackLevel);
 	}
 
 }

@@ -183,8 +183,6 @@ public class WaterGunScript : MonoBehaviour
                     Vector3 direction = mouse_pos - transform.position;
                     direction.y = 0;
 
-					Quaternion dirRotation = Quaternion.LookRotation(direction);
-
                     if (direction.x <= -5f)
                     {
 						transform.rotation = Quaternion.Euler(new Vector3(0, 0, 45f));
@@ -255,8 +253,6 @@ public class WaterGunScript : MonoBehaviour
                 {
                     Vector3 direction = mouse_pos - transform.position;
                     direction.y = 0;
-
-                    Quaternion dirRotation = Quaternion.LookRotation(direction);
 
                     if (direction.x <= -5f)
                     {
