@@ -17,7 +17,6 @@ public class EggCatcherScript : MonoBehaviour {
     /// </summary>
     void OnTriggerEnter(Collider theCollision)
     {
-        GameObject eggDestroy = theCollision.gameObject;
-        Destroy(eggDestroy);
+        Destroy(theCollision.gameObject);
     }
 }
