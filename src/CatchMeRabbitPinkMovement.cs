@@ -17,7 +17,7 @@ public class CatchMeRabbitPinkMovement : MonoBehaviour {
 	/// <summary>
 	/// Degrees times this val => radians.
 	/// </summary>
-	protected float toDegrees = 0.0174532924f;
+	protected float toRadians = 0.0174532924f;
 	/// <summary>
 	/// Angle running value for sine.
 	/// </summary>
@@ -42,9 +42,9 @@ public class CatchMeRabbitPinkMovement : MonoBehaviour {
 			// A nonzero z part of the rotation quaternion moves the bob from the y axis to the x
 			// axis.
 			if (transform.rotation.z != 0) {
-				transform.position += new Vector3 (maxUpAndDown * Mathf.Sin (angle * toDegrees), 0f, 0f);
+				transform.position += new Vector3 (maxUpAndDown * Mathf.Sin (angle * toRadians), 0f, 0f);
 			} else {
-				transform.position += new Vector3 (0f, maxUpAndDown * Mathf.Sin (angle * toDegrees), 0f);
+				transform.position += new Vector3 (0f, maxUpAndDown * Mathf.Sin (angle * toRadians), 0f);
 			}
 		}
 	}

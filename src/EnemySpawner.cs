@@ -21,17 +21,17 @@ public class EnemySpawner : MonoBehaviour
 
     void SpawnEnemy()
     {
-        GameObject SRandT = spawnTrgts[Random.Range(0, spawnTrgts.Length)];
-        float checkPrevPos = SRandT.gameObject.transform.position.magnitude;
+        GameObject spawnPoint = spawnTrgts[Random.Range(0, spawnTrgts.Length)];
+        float checkPrevPos = spawnPoint.transform.position.magnitude;
         // Points are compared only by distance from origin. A match gets a single re-pick, which
         // can hit the same point again.
         if (checkPrevPos == prevSpawnPosition.magnitude)
         {
-            SRandT = spawnTrgts[Random.Range(0, spawnTrgts.Length)];
+            spawnPoint = spawnTrgts[Random.Range(0, spawnTrgts.Length)];
         }
         else
-            prevSpawnPosition = SRandT.gameObject.transform.position;
-        Vector3 pos = SRandT.gameObject.transform.position;
-        Instantiate(newTrgts[Random.Range(0, newTrgts.Length)], pos, SRandT.gameObject.transform.rotation);
+            prevSpawnPosition = spawnPoint.transform.position;
+        Vector3 pos = spawnPoint.transform.position;
+        Instantiate(newTrgts[Random.Range(0, newTrgts.Length)], pos, spawnPoint.transform.rotation);
     }
 }

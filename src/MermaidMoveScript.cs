@@ -21,7 +21,7 @@ public class MermaidMoveScript : MonoBehaviour
     /// <summary>
     /// Turns degrees into radians for Mathf.Sin: 2π/360 ≈ 0.01745.
     /// </summary>
-    protected float toDegrees = (2 * Mathf.PI) / 360; //1 degrees
+    protected float toRadians = (2 * Mathf.PI) / 360; //1 degrees
 
     public bool isFar;
     public bool isMid;
@@ -87,9 +87,9 @@ public class MermaidMoveScript : MonoBehaviour
 
             //if rotated in Z, move height in x-axis else in y-axis
             if (transform.rotation.z != 0 && !floatNow)
-                transform.position += new Vector3(maxUpAndDown * Mathf.Sin(angle * toDegrees), 0, 0);
+                transform.position += new Vector3(maxUpAndDown * Mathf.Sin(angle * toRadians), 0, 0);
             else if(!floatNow)
-                transform.position += new Vector3(0, maxUpAndDown * Mathf.Sin(angle * toDegrees), 0);
+                transform.position += new Vector3(0, maxUpAndDown * Mathf.Sin(angle * toRadians), 0);
         }
 
         destroyTimer++;

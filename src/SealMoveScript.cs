@@ -12,7 +12,7 @@ public class SealMoveScript : MonoBehaviour
 
     public float maxUpAndDown = 1; //max distance to move up and down
     public float speed = 200.0f; //rotation speed
-    protected float toDegrees = (2 * Mathf.PI) / 360; //1 degrees
+    protected float toRadians = (2 * Mathf.PI) / 360; //1 degrees
 
     public bool isFar;
     public bool isMid;
@@ -66,9 +66,9 @@ public class SealMoveScript : MonoBehaviour
 
             //if rotated in Z, move height in x-axis else in y-axis
             if (transform.rotation.z != 0 && !floatNow)
-                transform.position += new Vector3(maxUpAndDown * Mathf.Sin(angle * toDegrees), 0, 0);
+                transform.position += new Vector3(maxUpAndDown * Mathf.Sin(angle * toRadians), 0, 0);
             else if (!floatNow)
-                transform.position += new Vector3(0, maxUpAndDown * Mathf.Sin(angle * toDegrees), 0);
+                transform.position += new Vector3(0, maxUpAndDown * Mathf.Sin(angle * toRadians), 0);
         }
         else if (isSplashed)
         {

@@ -12,7 +12,7 @@ public class SharkMoveScript : MonoBehaviour {
 	/// <summary>
 	/// Multiplies a degree angle into radians for Mathf.Sin, e.g. 90 * PI/180 = PI/2.
 	/// </summary>
-	protected float toDegrees = Mathf.PI / 180;
+	protected float toRadians = Mathf.PI / 180;
 	public float amount = 100f;
 	public float wobbleSpeed = 1f;
 
@@ -89,10 +89,10 @@ public class SharkMoveScript : MonoBehaviour {
 			// makes it nonzero and switches the bob to the x axis.
 			if (transform.rotation.z != 0 && !floatNow) {
 				//This is the horizontal up and down movement
-				transform.position = transform.position + new Vector3 (maxUpAndDown * Mathf.Sin (angle * toDegrees), 0.0f, 0.0f);
+				transform.position = transform.position + new Vector3 (maxUpAndDown * Mathf.Sin (angle * toRadians), 0.0f, 0.0f);
 			} else if(!floatNow){
 				//This is the vertical up and down movement
-				transform.position = transform.position + new Vector3 (0.0f, maxUpAndDown * Mathf.Sin (angle * toDegrees), 0.0f);
+				transform.position = transform.position + new Vector3 (0.0f, maxUpAndDown * Mathf.Sin (angle * toRadians), 0.0f);
 			}
 		}
 

@@ -23,15 +23,15 @@ public class WackASharkSpawner : MonoBehaviour {
 
 	void spawnEnemies() {
 		{
-			GameObject spawnedObject = spawnTrgts [Random.Range (0, spawnTrgts.Length)];
+			GameObject spawnPoint = spawnTrgts [Random.Range (0, spawnTrgts.Length)];
 			// Compares distances from the origin, so two points at equal distance count as a
 			// repeat. The single redraw can still repeat and leaves prevSpawnPosition unchanged.
-			if (spawnedObject.transform.position.magnitude == prevSpawnPosition.magnitude) {
-				spawnedObject = spawnTrgts [Random.Range (0, spawnTrgts.Length)];
+			if (spawnPoint.transform.position.magnitude == prevSpawnPosition.magnitude) {
+				spawnPoint = spawnTrgts [Random.Range (0, spawnTrgts.Length)];
 			} else {
-				prevSpawnPosition = spawnedObject.transform.position;
+				prevSpawnPosition = spawnPoint.transform.position;
 			}
-			Vector3 spawnTrgtPosition = spawnedObject.transform.position;
+			Vector3 spawnTrgtPosition = spawnPoint.transform.position;
 			// Index 2 is treated as the mermaid, allowed once per 10 s; otherwise the redraw drops
 			// the last index, which is 2 only when newTrgts has three entries.
 			int spawnRandomNew = Random.Range (0, newTrgts.Length);
@@ -42,41 +42,41 @@ public class WackASharkSpawner : MonoBehaviour {
 					spawnRandomNew = Random.Range (0, newTrgts.Length-1);
 				}
 			}
-			GameObject spawnedObjectNew = Instantiate (newTrgts [spawnRandomNew], spawnTrgtPosition, spawnedObject.transform.rotation);
+			GameObject spawnedObject = Instantiate (newTrgts [spawnRandomNew], spawnTrgtPosition, spawnPoint.transform.rotation);
 			// Contains matching also accepts longer names such as "EnemySpawner30". Far points get
 			// scale 1, mid 1.5 and all others near at 2.
-			if (spawnedObject.transform.name.Contains("EnemySpawner3") || spawnedObject.transform.name.Contains("EnemySpawner7") || spawnedObject.transform.name.Contains("EnemySpawner8")) {
-				spawnedObjectNew.transform.localScale = new Vector3 (1, 1, 1);
+			if (spawnPoint.transform.name.Contains("EnemySpawner3") || spawnPoint.transform.name.Contains("EnemySpawner7") || spawnPoint.transform.name.Contains("EnemySpawner8")) {
+				spawnedObject.transform.localScale = new Vector3 (1, 1, 1);
 
 				// Instantiated names end in "(Clone)", so matching uses Contains on the prefab
 				// name.
-				if (spawnedObjectNew.transform.name.Contains("Shark")) {
-					spawnedObjectNew.GetComponent<SharkMoveScript> ().isFar = true;
-				} else if (spawnedObjectNew.transform.name.Contains("Seal")) {
-					spawnedObjectNew.GetComponent<SealMoveScript> ().isFar = true;
-				} else if (spawnedObjectNew.transform.name.Contains("Mermaid")) {
-					spawnedObjectNew.GetComponent<MermaidMoveScript> ().isFar = true;
+				if (spawnedObject.transform.name.Contains("Shark")) {
+					spawnedObject.GetComponent<SharkMoveScript> ().isFar = true;
+				} else if (spawnedObject.transform.name.Contains("Seal")) {
+					spawnedObject.GetComponent<SealMoveScript> ().isFar = true;
+				} else if (spawnedObject.transform.name.Contains("Mermaid")) {
+					spawnedObject.GetComponent<MermaidMoveScript> ().isFar = true;
 				}
-			} else if(spawnedObject.transform.name.Contains("EnemySpawner2") || spawnedObject.transform.name.Contains("EnemySpawner5") || spawnedObject.transform.name.Contains("EnemySpawner6")){
-				spawnedObjectNew.transform.localScale = new Vector3 (1.5f, 1.5f, 1.5f);
+			} else if(spawnPoint.transform.name.Contains("EnemySpawner2") || spawnPoint.transform.name.Contains("EnemySpawner5") || spawnPoint.transform.name.Contains("EnemySpawner6")){
+				spawnedObject.transform.localScale = new Vector3 (1.5f, 1.5f, 1.5f);
 
-				if (spawnedObjectNew.transform.name.Contains("Shark")) {
-					spawnedObjectNew.GetComponent<SharkMoveScript> ().isMid = true;
-				} else if (spawnedObjectNew.transform.name.Contains("Seal")) {
-					spawnedObjectNew.GetComponent<SealMoveScript> ().isMid = true;
-				} else if (spawnedObjectNew.transform.name.Contains("Mermaid")) {
-					spawnedObjectNew.GetComponent<MermaidMoveScript> ().isMid = true;
+				if (spawnedObject.transform.name.Contains("Shark")) {
+					spawnedObject.GetComponent<SharkMoveScript> ().isMid = true;
+				} else if (spawnedObject.transform.name.Contains("Seal")) {
+					spawnedObject.GetComponent<SealMoveScript> ().isMid = true;
+				} else if (spawnedObject.transform.name.Contains("Mermaid")) {
+					spawnedObject.GetComponent<MermaidMoveScript> ().isMid = true;
 				}
 			}
 			else{
-				spawnedObjectNew.transform.localScale = new Vector3 (2, 2, 2);
+				spawnedObject.transform.localScale = new Vector3 (2, 2, 2);
 
-				if (spawnedObjectNew.transform.name.Contains("Shark")) {
-					spawnedObjectNew.GetComponent<SharkMoveScript> ().isNear = true;
-				} else if (spawnedObjectNew.transform.name.Contains("Seal")) {
-					spawnedObjectNew.GetComponent<SealMoveScript> ().isNear = true;
-				} else if (spawnedObjectNew.transform.name.Contains("Mermaid")) {
-					spawnedObjectNew.GetComponent<MermaidMoveScript> ().isNear = true;
+				if (spawnedObject.transform.name.Contains("Shark")) {
+					spawnedObject.GetComponent<SharkMoveScript> ().isNear = true;
+				} else if (spawnedObject.transform.name.Contains("Seal")) {
+					spawnedObject.GetComponent<SealMoveScript> ().isNear = true;
+				} else if (spawnedObject.transform.name.Contains("Mermaid")) {
+					spawnedObject.GetComponent<MermaidMoveScript> ().isNear = true;
 				}
 			}
 		}

@@ -15,7 +15,7 @@ public class WackDisplayScript : MonoBehaviour {
 	private int displayMinutes;
 	private int guiTime;
 	public static int countDownSeconds;
-	public static int countNum;
+	public static int pointsLimit;
 
 	// Use this for initialization
 	void Start () { 
@@ -28,43 +28,43 @@ public class WackDisplayScript : MonoBehaviour {
 
 		if(LevelSelector.level == 1){
 			countDownSeconds = WackConstants.level1CountDownSeconds;
-			countNum = WackConstants.Level1PointsLimit;
+			pointsLimit = WackConstants.Level1PointsLimit;
 		}
 		if(LevelSelector.level == 2){
 			countDownSeconds = WackConstants.level2CountDownSeconds;
-			countNum = WackConstants.Level2PointsLimit;
+			pointsLimit = WackConstants.Level2PointsLimit;
 		}
 		if(LevelSelector.level == 3){
 			countDownSeconds = WackConstants.level3CountDownSeconds;
-			countNum = WackConstants.Level3PointsLimit;
+			pointsLimit = WackConstants.Level3PointsLimit;
 		}
 		if(LevelSelector.level == 4){
 			countDownSeconds = WackConstants.level4CountDownSeconds;
-			countNum = WackConstants.Level4PointsLimit;
+			pointsLimit = WackConstants.Level4PointsLimit;
 		}
 		if(LevelSelector.level == 5){
 			countDownSeconds = WackConstants.level5CountDownSeconds;
-			countNum = WackConstants.Level5PointsLimit;
+			pointsLimit = WackConstants.Level5PointsLimit;
 		}
 		if(LevelSelector.level == 6){
 			countDownSeconds = WackConstants.level6CountDownSeconds;
-			countNum = WackConstants.Level6PointsLimit;
+			pointsLimit = WackConstants.Level6PointsLimit;
 		}
 		if(LevelSelector.level == 7){
 			countDownSeconds = WackConstants.level7CountDownSeconds;
-			countNum = WackConstants.Level7PointsLimit;
+			pointsLimit = WackConstants.Level7PointsLimit;
 		}
 		if(LevelSelector.level == 8){
 			countDownSeconds = WackConstants.level8CountDownSeconds;
-			countNum = WackConstants.Level8PointsLimit;
+			pointsLimit = WackConstants.Level8PointsLimit;
 		}
 		if(LevelSelector.level == 9){
 			countDownSeconds = WackConstants.level9CountDownSeconds;
-			countNum = WackConstants.Level9PointsLimit;
+			pointsLimit = WackConstants.Level9PointsLimit;
 		}
 		if(LevelSelector.level == 10){
 			countDownSeconds = WackConstants.level10CountDownSeconds;
-			countNum = WackConstants.Level10PointsLimit;
+			pointsLimit = WackConstants.Level10PointsLimit;
 		}
 }
 	
@@ -73,7 +73,7 @@ public class WackDisplayScript : MonoBehaviour {
 	void Update () {
 		// Strictly greater, so reaching the limit exactly does not win. Scenes are loaded by build
 		// index.
-		if (WaterGunScript.points > countNum) {
+		if (WaterGunScript.points > pointsLimit) {
 			Application.LoadLevel (5);
 		}
 		startTime += Time.deltaTime * 1;

@@ -195,7 +195,7 @@ public class SharkJobTests
 		LevelSelector.level = 3;
 		var hud = SharkKit.Hud();
 		Host.Step();
-		Assert.Equal((200, 300), (WackDisplayScript.countDownSeconds, WackDisplayScript.countNum));
+		Assert.Equal((200, 300), (WackDisplayScript.countDownSeconds, WackDisplayScript.pointsLimit));
 		Assert.Equal(("Score:0", "Level:3", "03:20"), (hud.scoreText.text, hud.levelText.text, hud.timmerText.text));
 		WaterGunScript.points = 42;
 		Host.Step(50);

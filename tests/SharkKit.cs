@@ -14,7 +14,7 @@ static class SharkKit
 		WeaponPopup.ammoNum = 0;
 		GunAnimation.playGunAnim = false;
 		WaterSplashSprite.startAnimation = false;
-		WackDisplayScript.countDownSeconds = WackDisplayScript.countNum = 0;
+		WackDisplayScript.countDownSeconds = WackDisplayScript.pointsLimit = 0;
 		WackSoundManager.isApplePieSound = WackSoundManager.isPuddingSound = WackSoundManager.isIceCreamSound = WackSoundManager.isMilkSound = false;
 		WackSoundManager.isMudSound = WackSoundManager.isTomatoSound = WackSoundManager.isWaterSound = false;
 		WackMainSoundManager.playMainClip = WackMainSoundManager.playWinningClip = WackMainSoundManager.playFailedClip = false;

@@ -135,7 +135,7 @@ public class SharkRuleTests
 		LevelSelector.level = level;
 		var hud = SharkKit.Hud();
 		Host.Step();
-		Assert.Equal((shown, seconds, goal), (LevelSelector.level, WackDisplayScript.countDownSeconds, WackDisplayScript.countNum));
+		Assert.Equal((shown, seconds, goal), (LevelSelector.level, WackDisplayScript.countDownSeconds, WackDisplayScript.pointsLimit));
 		Assert.Equal("Level:" + shown, hud.levelText.text);
 	}
 
