@@ -10,7 +10,7 @@ public class WinMenu : MonoBehaviour
         // Each win advances the shared level once, e.g. 10 becomes 11, then wraps to 1.
         LevelSelector.level++;
 
-        if (LevelSelector.level > 10)
+        if (LevelSelector.level > WackConstants.maxLevelCount)
         {
             LevelSelector.level = 1;
             Application.LoadLevel(7);
