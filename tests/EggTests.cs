@@ -3,11 +3,11 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-/// <summary>One test per egg-catcher job (E1–E14), through the game's own scripts.</summary>
+/// <summary>One test per egg-catcher job, through the game's own scripts.</summary>
 public class EggJobTests
 {
 	[Fact]
-	public void E1_SplashDrawsFullScreenAndLoadsMainScene()
+	public void SplashDrawsFullScreenAndLoadsMainScene()
 	{
 		EggKit.Fresh();
 		Host.RegisterScene("MainScene", 1, () => Make.Object("Main"));
@@ -20,7 +20,7 @@ public class EggJobTests
 	}
 
 	[Fact]
-	public void E2_CharacterSelectDrawsBackgroundAndStartLoadsScene2()
+	public void CharacterSelectDrawsBackgroundAndStartLoadsScene2()
 	{
 		EggKit.Fresh();
 		Make.Object("Select").AddComponent<CharacterSelect>().characterSelectTexture = Make.Texture("chars");
@@ -33,7 +33,7 @@ public class EggJobTests
 	}
 
 	[Fact]
-	public void E3_LevelSelectShowsProgressAndTapLoadsLoadingScene()
+	public void LevelSelectShowsProgressAndTapLoadsLoadingScene()
 	{
 		EggKit.Fresh();
 		PlayerPrefs.SetInt("EggLevelCompleted", 5);
@@ -59,7 +59,7 @@ public class EggJobTests
 	}
 
 	[Fact]
-	public void E4_LoadingLoadsTheFlaggedLevelGroup()
+	public void LoadingLoadsTheFlaggedLevelGroup()
 	{
 		EggKit.Fresh();
 		LoadingScript.levelIndian3Loading = true;
@@ -69,7 +69,7 @@ public class EggJobTests
 	}
 
 	[Fact]
-	public void E5_EggDropsNineTenthsIntoTheHensEggClip()
+	public void EggDropsNineTenthsIntoTheHensEggClip()
 	{
 		EggKit.Fresh();
 		var s = EggKit.Hen("Egg1", 5f, 1f);
@@ -85,7 +85,7 @@ public class EggJobTests
 	}
 
 	[Fact]
-	public void E6_CatchingToTheGoalSavesStarsAndScore_PlayerHeldInBounds()
+	public void CatchingToTheGoalSavesStarsAndScore_PlayerHeldInBounds()
 	{
 		EggKit.Fresh();
 		PlayerPrefs.SetInt("EggScore", 100);
@@ -106,7 +106,7 @@ public class EggJobTests
 	}
 
 	[Fact]
-	public void E7_EggGoesAfter200StepsAndTheCatcherRemovesWhatEnters()
+	public void EggGoesAfter200StepsAndTheCatcherRemovesWhatEnters()
 	{
 		EggKit.Fresh();
 		var egg = EggKit.Egg("Egg1", new Vector3(-5, 0, 0), life: true);
@@ -124,7 +124,7 @@ public class EggJobTests
 	}
 
 	[Fact]
-	public void E8_TimerCountsTheLevelsTimeDown()
+	public void TimerCountsTheLevelsTimeDown()
 	{
 		EggKit.Fresh();
 		EggSpawner.level = 2;
@@ -135,7 +135,7 @@ public class EggJobTests
 	}
 
 	[Fact]
-	public void E9_MusicPlaysTheLevelsTrack()
+	public void MusicPlaysTheLevelsTrack()
 	{
 		EggKit.Fresh();
 		EggSpawner.level = 3;
@@ -149,7 +149,7 @@ public class EggJobTests
 	}
 
 	[Fact]
-	public void E10_CharacterPartsTakeTheirMaterialsAndTheBodyCrossFades()
+	public void CharacterPartsTakeTheirMaterialsAndTheBodyCrossFades()
 	{
 		EggKit.Fresh();
 		var mats = new[] { new Material { name = "m0" }, new Material { name = "m1" }, new Material { name = "m2" } };
@@ -174,7 +174,7 @@ public class EggJobTests
 	}
 
 	[Fact]
-	public void E11_SceneryMovesAndAnimates()
+	public void SceneryMovesAndAnimates()
 	{
 		EggKit.Fresh();
 		var bird = Make.Object("Bird").AddComponent<BirdMovementScript>();
@@ -196,7 +196,7 @@ public class EggJobTests
 	}
 
 	[Fact]
-	public void E12_DrunkEffectSwingsItsAngleOnTheCameraImage()
+	public void DrunkEffectSwingsItsAngleOnTheCameraImage()
 	{
 		EggKit.Fresh();
 		var fx = Make.Camera().gameObject.AddComponent<DrunkEffect>();
@@ -206,7 +206,7 @@ public class EggJobTests
 	}
 
 	[Fact]
-	public void E13_QuitScreenButtonQuits()
+	public void QuitScreenButtonQuits()
 	{
 		EggKit.Fresh();
 		var s = Make.Object("Quit").AddComponent<TestScene1>();
@@ -220,7 +220,7 @@ public class EggJobTests
 	}
 
 	[Fact]
-	public void E14_DragMovesTheTouchedObjectAlongThePlane()
+	public void DragMovesTheTouchedObjectAlongThePlane()
 	{
 		EggKit.Fresh();
 		Make.Camera();

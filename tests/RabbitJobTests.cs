@@ -3,13 +3,13 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The rabbit game's jobs R1–R13, each through the scripts as a scene joins them.</summary>
+/// <summary>The rabbit game's jobs, each through the scripts as a scene joins them.</summary>
 public class RabbitJobTests
 {
 	public RabbitJobTests() => RabbitScene.Fresh();
 
 	[Fact]
-	public void R1_LevelSelect_TapOnAnUnlockedTileStartsThatLevelAndLoadsTheLoadingScene2_5sLater()
+	public void LevelSelect_TapOnAnUnlockedTileStartsThatLevelAndLoadsTheLoadingScene2_5sLater()
 	{
 		MexicanStorage.setLevelCompleted(3);
 		MexicanStorage.setLevel2Star(2);
@@ -31,7 +31,7 @@ public class RabbitJobTests
 	}
 
 	[Fact]
-	public void R2_Loading_LoadsTheSceneOfTheFlagThatWasSet()
+	public void Loading_LoadsTheSceneOfTheFlagThatWasSet()
 	{
 		MaximoLoadingScript.level10Loading = true;
 		Make.Object("Loader").AddComponent<MaximoLoadingScript>();
@@ -40,7 +40,7 @@ public class RabbitJobTests
 	}
 
 	[Fact]
-	public void R3_Shoot_AClickOnARabbitFiresWaterFromTheSpawnPointThatSplashesIt()
+	public void Shoot_AClickOnARabbitFiresWaterFromTheSpawnPointThatSplashesIt()
 	{
 		RabbitScene.Shooter(new Vector3(0, -4), new Vector3(0, -3));
 		var rabbit = RabbitScene.Rabbit("rabbit1", new Vector3(0, 1), 10f);
@@ -55,7 +55,7 @@ public class RabbitJobTests
 	}
 
 	[Fact]
-	public void R4_Aim_TurnsTowardThePointerAndFiresAForceDrivenShot()
+	public void Aim_TurnsTowardThePointerAndFiresAForceDrivenShot()
 	{
 		Make.Camera();
 		Make.Object("SpawnPoint", "Untagged", new Vector3(0, -3));
@@ -76,7 +76,7 @@ public class RabbitJobTests
 	}
 
 	[Fact]
-	public void R5_RabbitRun_MovesByLevelSpeedAndAHitStartsTheAnimationAndTheWetlandSplash()
+	public void RabbitRun_MovesByLevelSpeedAndAHitStartsTheAnimationAndTheWetlandSplash()
 	{
 		RabbitScene.Fresh(5);
 		var rabbit = RabbitScene.Rabbit("rabbit1", Vector3.zero, 10f);
@@ -97,7 +97,7 @@ public class RabbitJobTests
 	}
 
 	[Fact]
-	public void R6_SplashAndScore_AShotLeftRabbitFlipsScoresWinsAndIsReplacedByItsSpawner()
+	public void SplashAndScore_AShotLeftRabbitFlipsScoresWinsAndIsReplacedByItsSpawner()
 	{
 		RabbitScene.Fresh(2);
 		RabbitScene.Shooter(new Vector3(0, -3), new Vector3(0, -3));
@@ -123,7 +123,7 @@ public class RabbitJobTests
 	}
 
 	[Fact]
-	public void R7_Spawners_EachPutsOutARabbitAtItsPlaceAtStartAndWhenAsked()
+	public void Spawners_EachPutsOutARabbitAtItsPlaceAtStartAndWhenAsked()
 	{
 		for (int i = 0; i < 6; i++)
 		{
@@ -139,7 +139,7 @@ public class RabbitJobTests
 	}
 
 	[Fact]
-	public void R8_MissedRabbit_ARabbitLeavingTheFieldIsReplacedAndSaysMissedMe()
+	public void MissedRabbit_ARabbitLeavingTheFieldIsReplacedAndSaysMissedMe()
 	{
 		RabbitScene.Fresh(3);
 		RabbitScene.Sounds<RabbitSoundManager>();
@@ -155,7 +155,7 @@ public class RabbitJobTests
 	}
 
 	[Fact]
-	public void R9_CatchMe_BobsPlaysItsIntroAndAShotOneScoresAndWinsLevel10()
+	public void CatchMe_BobsPlaysItsIntroAndAShotOneScoresAndWinsLevel10()
 	{
 		RabbitScene.Fresh(10);
 		RabbitScene.Shooter(new Vector3(0, -3), new Vector3(0, -3));
@@ -173,7 +173,7 @@ public class RabbitJobTests
 	}
 
 	[Fact]
-	public void R10_ClockCountsDownStandsStillWhilePausedAndFailsAt0_WobbleRocksAndRests()
+	public void ClockCountsDownStandsStillWhilePausedAndFailsAt0_WobbleRocksAndRests()
 	{
 		RabbitScene.Fresh(2);
 		Make.Object("Clock").AddComponent<MaximoTimerScript>();
@@ -191,7 +191,7 @@ public class RabbitJobTests
 	}
 
 	[Fact]
-	public void R11_Cues_EachRequestIsPlayedOnce()
+	public void Cues_EachRequestIsPlayedOnce()
 	{
 		RabbitScene.Sounds<MaximoInGameMusicManager>();
 		RabbitScene.Sounds<RabbitSoundManager>();
@@ -201,7 +201,7 @@ public class RabbitJobTests
 	}
 
 	[Fact]
-	public void R12_WetlandSplash_PlaysItsFramesAndGoes()
+	public void WetlandSplash_PlaysItsFramesAndGoes()
 	{
 		var splash = Make.Object("Wetland");
 		var look = splash.AddComponent<Renderer>();
@@ -224,7 +224,7 @@ public class RabbitJobTests
 	}
 
 	[Fact]
-	public void R13_Save_KeepsProgressAndTheScenesHighScoreAndLoadsThemAtStart()
+	public void Save_KeepsProgressAndTheScenesHighScoreAndLoadsThemAtStart()
 	{
 		MexicanStorage.setScore(40);
 		MexicanStorage.setPlayerNum(1);

@@ -4,13 +4,13 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>One test per Wack A Shark job (W1-W15 of jobs.md).</summary>
+/// <summary>One test per Wack A Shark job.</summary>
 public class SharkJobTests
 {
 	public SharkJobTests() => SharkKit.Fresh();
 
 	[Fact]
-	public void W1_LoadingBarFillsOverFiveSecondsThenLoadsScene4()
+	public void LoadingBarFillsOverFiveSecondsThenLoadsScene4()
 	{
 		var bar = Make.Object("Loading Bar").AddComponent<Image>();
 		Make.Object("Loader").AddComponent<LoadingMenuScript>();
@@ -23,7 +23,7 @@ public class SharkJobTests
 	}
 
 	[Fact]
-	public void W2_MainMenuResetsTimeScaleChangesSceneOpensStore()
+	public void MainMenuResetsTimeScaleChangesSceneOpensStore()
 	{
 		Time.timeScale = 0;
 		var menu = Make.Object("Menu").AddComponent<WackMainMenu>();
@@ -37,7 +37,7 @@ public class SharkJobTests
 	}
 
 	[Fact]
-	public void W3_ExitAndPlayPanels()
+	public void ExitAndPlayPanels()
 	{
 		var exitPanel = Make.Object("ExitPanel");
 		var exit = Make.Object("Exit").AddComponent<ExitMenu>();
@@ -61,7 +61,7 @@ public class SharkJobTests
 	}
 
 	[Fact]
-	public void W4_SpawnersPutCreaturesOnRespawnPoints()
+	public void SpawnersPutCreaturesOnRespawnPoints()
 	{
 		var point = Make.Object("EnemySpawner5", "respawn", new Vector3(2, 1, 0));
 		Make.Object("Spawner").AddComponent<WackASharkSpawner>().newTrgts = new[] { Host.Prefab(SharkKit.Creature("Shark")) };
@@ -78,7 +78,7 @@ public class SharkJobTests
 	}
 
 	[Fact]
-	public void W5_CreaturesBobPauseMakeWavesAndSplatsAndLeaveOnTime()
+	public void CreaturesBobPauseMakeWavesAndSplatsAndLeaveOnTime()
 	{
 		LevelSelector.level = 1;
 		var shark = SharkKit.Creature("Shark", default, "isNear", 0.05f);
@@ -108,7 +108,7 @@ public class SharkJobTests
 	}
 
 	[Fact]
-	public void W6_GunShotTiltsSplashesMarksAndRaisesSound()
+	public void GunShotTiltsSplashesMarksAndRaisesSound()
 	{
 		var gun = SharkKit.Gun();
 		var sounds = Make.Object("Sounds");
@@ -131,7 +131,7 @@ public class SharkJobTests
 	}
 
 	[Fact]
-	public void W7_SplashPlaysFramesAddsValueShowsPopupRemovesBoth()
+	public void SplashPlaysFramesAddsValueShowsPopupRemovesBoth()
 	{
 		var shark = SharkKit.Creature("Shark");
 		Host.Step();
@@ -159,7 +159,7 @@ public class SharkJobTests
 	}
 
 	[Fact]
-	public void W8_PointPopupShowsValueRisesAndGoesAfter100Steps()
+	public void PointPopupShowsValueRisesAndGoesAfter100Steps()
 	{
 		var go = Make.Object("Point", position: new Vector3(1, 2, 0));
 		var text = go.AddComponent<tk2dTextMesh>();
@@ -174,7 +174,7 @@ public class SharkJobTests
 	}
 
 	[Fact]
-	public void W9_AmmoPopupDrawsSevenButtonsAndAPickClosesIt()
+	public void AmmoPopupDrawsSevenButtonsAndAPickClosesIt()
 	{
 		var pop = SharkKit.Popup();
 		Host.Step();
@@ -190,7 +190,7 @@ public class SharkJobTests
 	}
 
 	[Fact]
-	public void W10_HudSetsTimeAndGoalByLevelAndShowsScoreLevelClock()
+	public void HudSetsTimeAndGoalByLevelAndShowsScoreLevelClock()
 	{
 		LevelSelector.level = 3;
 		var hud = SharkKit.Hud();
@@ -203,7 +203,7 @@ public class SharkJobTests
 	}
 
 	[Fact]
-	public void W11_PauseStopsTimeHidesAmmoPopupResumesChangesScene()
+	public void PauseStopsTimeHidesAmmoPopupResumesChangesScene()
 	{
 		var panel = Make.Object("PausePanel");
 		var pop = SharkKit.Popup();
@@ -229,7 +229,7 @@ public class SharkJobTests
 	}
 
 	[Fact]
-	public void W12_WinMovesToTheNextLevel()
+	public void WinMovesToTheNextLevel()
 	{
 		LevelSelector.level = 3;
 		Make.Object("Win").AddComponent<WinMenu>();
@@ -239,7 +239,7 @@ public class SharkJobTests
 	}
 
 	[Fact]
-	public void W13_MainSoundManagerPlaysEachRequestOnce()
+	public void MainSoundManagerPlaysEachRequestOnce()
 	{
 		var go = Make.Object("Music");
 		var source = go.AddComponent<AudioSource>();
@@ -255,7 +255,7 @@ public class SharkJobTests
 	}
 
 	[Fact]
-	public void W14_PointStorageKeepsPointsAndLevel()
+	public void PointStorageKeepsPointsAndLevel()
 	{
 		Assert.Equal((0, 0), (WackPointStorage.getPoints(), WackPointStorage.getLevel()));
 		WackPointStorage.setPoints(250);
@@ -264,7 +264,7 @@ public class SharkJobTests
 	}
 
 	[Fact]
-	public void W15_SplatsGoAfter50And28FramesAnimatorHeldGunFlagSet()
+	public void SplatsGoAfter50And28FramesAnimatorHeldGunFlagSet()
 	{
 		var splat = Make.Object("Splat");
 		splat.AddComponent<tk2dSpriteAnimator>();
